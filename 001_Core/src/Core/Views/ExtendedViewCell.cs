@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using FlatUIBinding;
+using FlatUIBinding.Controls;
+using Core.ViewModels;
+
+namespace Core.Views
+{
+	/// <summary>
+	/// Adds nothing to ViewCell; subclasses behave as a plain ViewCell.
+	/// </summary>
+	public class ExtendedViewCell : ViewCell
+	{
+		public ExtendedViewCell ()
+		{
+		}
+	}
+}

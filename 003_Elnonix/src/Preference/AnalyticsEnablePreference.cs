@@ -1,0 +1,117 @@
+using Android.Runtime;
+using Android.Views;
+using Java.Lang;
+using System;
+
+namespace Elnonix.Preference
+{
+	/// <summary>
+	/// Analytics Control Preference.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/elnonix/preference/AnalyticsEnablePreference", DoNotGenerateAcw=true)]
+	public partial class AnalyticsEnablePreference : global::Elnonix.Preference.UACheckBoxPreference {
+		/// <summary>
+		/// Same class-handle caching as the base types. Hiding the base field keeps this type bound
+		/// to the AnalyticsEnablePreference Java class and not to UACheckBoxPreference.
+		/// </summary>
+		internal static new IntPtr java_class_handle;
+		internal static new IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/elnonix/preference/AnalyticsEnablePreference", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (AnalyticsEnablePreference); }
+		}
+
+		static IntPtr id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_;
+		protected AnalyticsEnablePreference (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		static Delegate cb_getPreferenceType;
+		#pragma warning disable 0169
+		static Delegate GetGetPreferenceTypeHandler ()
+		{
+			if (cb_getPreferenceType == null)
+				cb_getPreferenceType = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetPreferenceType);
+			return cb_getPreferenceType;
+		}
+
+		static IntPtr n_GetPreferenceType (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Elnonix.Preference.AnalyticsEnablePreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.AnalyticsEnablePreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.PreferenceType);
+		}
+		#pragma warning restore 0169
+
+		static IntPtr id_getPreferenceType;
+		public override unsafe global::Elnonix.Preference.UAPreferencePreferenceType PreferenceType {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preference']/class[@name='AnalyticsEnablePreference']/method[@name='getPreferenceType' and count(parameter)=0]"
+			[Register ("getPreferenceType", "()Lcom/elnonix/preference/UAPreference$PreferenceType;", "GetGetPreferenceTypeHandler")]
+			get {
+				if (id_getPreferenceType == IntPtr.Zero)
+					id_getPreferenceType = JNIEnv.GetMethodID (class_ref, "getPreferenceType", "()Lcom/elnonix/preference/UAPreference$PreferenceType;");
+				try {
+
+					// Returns the Java PreferenceType object wrapped as
+					// UAPreferencePreferenceType, owning the returned local reference. As
+					// elsewhere, a managed subclass reaches the Java implementation non-virtually.
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UAPreferencePreferenceType> (JNIEnv.CallObjectMethod  (Handle, id_getPreferenceType), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UAPreferencePreferenceType> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPreferenceType", "()Lcom/elnonix/preference/UAPreference$PreferenceType;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+		}
+
+		static Delegate cb_onCreateView_Landroid_view_ViewGroup_;
+		#pragma warning disable 0169
+		static Delegate GetOnCreateView_Landroid_view_ViewGroup_Handler ()
+		{
+			if (cb_onCreateView_Landroid_view_ViewGroup_ == null)
+				cb_onCreateView_Landroid_view_ViewGroup_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnCreateView_Landroid_view_ViewGroup_);
+			return cb_onCreateView_Landroid_view_ViewGroup_;
+		}
+
+		static IntPtr n_OnCreateView_Landroid_view_ViewGroup_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			// Lets Java's onCreateView reach a managed OnCreateView override. The parent ViewGroup
+			// is borrowed from Java, and the returned view is handed back as a new local
+			// reference, zero when the view is null.
+			global::Elnonix.Preference.AnalyticsEnablePreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.AnalyticsEnablePreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Android.Views.ViewGroup p0 = global::Java.Lang.Object.GetObject<global::Android.Views.ViewGroup> (native_p0, JniHandleOwnership.DoNotTransfer);
+			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnCreateView (p0));
+			return __ret;
+		}
+		#pragma warning restore 0169
+
+		static IntPtr id_onCreateView_Landroid_view_ViewGroup_;
+		static Delegate cb_setValue_Ljava_lang_Object_;
+		#pragma warning disable 0169
+		static Delegate GetSetValue_Ljava_lang_Object_Handler ()
+		{
+			if (cb_setValue_Ljava_lang_Object_ == null)
+				cb_setValue_Ljava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetValue_Ljava_lang_Object_);
+			return cb_setValue_Ljava_lang_Object_;
+		}
+
+		static void n_SetValue_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Elnonix.Preference.AnalyticsEnablePreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.AnalyticsEnablePreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			// The value arrives as a plain Java.Lang.Object with no conversion, so SetValue
+			// receives whatever Java passed, including null, and must check its type itself.
+			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.SetValue (p0);
+		}
+		#pragma warning restore 0169
+
+		static IntPtr id_setValue_Ljava_lang_Object_;
+	}
+}

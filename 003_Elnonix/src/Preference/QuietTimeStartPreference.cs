@@ -1,0 +1,153 @@
+using System;
+using Android.Runtime;
+
+namespace Elnonix.Preference
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.preference']/class[@name='QuietTimeStartPreference']"
+	[global::Android.Runtime.Register ("com/elnonix/preference/QuietTimeStartPreference", DoNotGenerateAcw=true)]
+	public partial class QuietTimeStartPreference : global::Elnonix.Preference.QuietTimePickerPreference
+	{
+		/// <summary>
+		/// Filled by FindClass the first time class_ref is read. It is declared new so this class
+		/// caches its own Java class and does not reuse the parent's.
+		/// </summary>
+		internal static new IntPtr java_class_handle;
+		internal static new IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/elnonix/preference/QuietTimeStartPreference", ref java_class_handle);
+			}
+		}
+
+		/// <summary>
+		/// ThresholdClass and ThresholdType let PreferenceType decide when the instance is exactly
+		/// this class, which is the case where a virtual Java call is safe.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (QuietTimeStartPreference); }
+		}
+
+		/// <summary>
+		/// Wraps a Java object that already exists. transfer says whether this wrapper takes over
+		/// javaReference.
+		/// </summary>
+		protected QuietTimeStartPreference (IntPtr javaReference, JniHandleOwnership transfer) : 
+				base (javaReference, transfer)
+		{
+		}
+
+		static IntPtr id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_;
+
+		static Delegate cb_getPreferenceType;
+#pragma warning disable 0169
+		/// <summary>
+		/// The Register attribute on PreferenceType names this method, so the runtime calls it when
+		/// binding the Java method to n_GetPreferenceType. The delegate is built once and then
+		/// reused.
+		/// </summary>
+		static Delegate GetGetPreferenceTypeHandler ()
+		{
+			if (cb_getPreferenceType == null)
+				cb_getPreferenceType = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetPreferenceType);
+			return cb_getPreferenceType;
+		}
+
+		/// <summary>
+		/// Entry point from Java. DoNotTransfer leaves the caller's reference with the caller.
+		/// ToLocalJniHandle hands Java a new local reference to the result, which Java then owns.
+		/// </summary>
+		static IntPtr n_GetPreferenceType (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Elnonix.Preference.QuietTimeStartPreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.QuietTimeStartPreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.PreferenceType);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_getPreferenceType;
+		public override unsafe global::Elnonix.Preference.UAPreferencePreferenceType PreferenceType {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preference']/class[@name='QuietTimeStartPreference']/method[@name='getPreferenceType' and count(parameter)=0]"
+			[Register ("getPreferenceType", "()Lcom/elnonix/preference/UAPreference$PreferenceType;", "GetGetPreferenceTypeHandler")]
+			get {
+				if (id_getPreferenceType == IntPtr.Zero)
+					id_getPreferenceType = JNIEnv.GetMethodID (class_ref, "getPreferenceType", "()Lcom/elnonix/preference/UAPreference$PreferenceType;");
+				try {
+
+					// For the exact type, a normal virtual call is used. For a C# subclass, this
+					// class's Java method is called non-virtually; a virtual call would be sent
+					// back into the C# override and recurse. TransferLocalRef releases the
+					// returned local reference after it is wrapped.
+					if (((object) this).GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UAPreferencePreferenceType> (JNIEnv.CallObjectMethod (Handle, id_getPreferenceType), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UAPreferencePreferenceType> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPreferenceType", "()Lcom/elnonix/preference/UAPreference$PreferenceType;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+		}
+
+		static Delegate cb_onCreateView_Landroid_view_ViewGroup_;
+#pragma warning disable 0169
+		static Delegate GetOnCreateView_Landroid_view_ViewGroup_Handler ()
+		{
+			if (cb_onCreateView_Landroid_view_ViewGroup_ == null)
+				cb_onCreateView_Landroid_view_ViewGroup_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnCreateView_Landroid_view_ViewGroup_);
+			return cb_onCreateView_Landroid_view_ViewGroup_;
+		}
+
+		static IntPtr n_OnCreateView_Landroid_view_ViewGroup_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Elnonix.Preference.QuietTimeStartPreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.QuietTimeStartPreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Android.Views.ViewGroup p0 = global::Java.Lang.Object.GetObject<global::Android.Views.ViewGroup> (native_p0, JniHandleOwnership.DoNotTransfer);
+			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnCreateView (p0));
+			return __ret;
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onCreateView_Landroid_view_ViewGroup_;
+
+		static Delegate cb_onDialogClosed_Z;
+#pragma warning disable 0169
+		static Delegate GetOnDialogClosed_ZHandler ()
+		{
+			if (cb_onDialogClosed_Z == null)
+				cb_onDialogClosed_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool>) n_OnDialogClosed_Z);
+			return cb_onDialogClosed_Z;
+		}
+
+		/// <summary>
+		/// The JNI boolean arrives as a C# bool and is passed on unchanged.
+		/// </summary>
+		static void n_OnDialogClosed_Z (IntPtr jnienv, IntPtr native__this, bool p0)
+		{
+			global::Elnonix.Preference.QuietTimeStartPreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.QuietTimeStartPreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.OnDialogClosed (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onDialogClosed_Z;
+
+		static Delegate cb_setValue_Ljava_lang_Object_;
+#pragma warning disable 0169
+		static Delegate GetSetValue_Ljava_lang_Object_Handler ()
+		{
+			if (cb_setValue_Ljava_lang_Object_ == null)
+				cb_setValue_Ljava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetValue_Ljava_lang_Object_);
+			return cb_setValue_Ljava_lang_Object_;
+		}
+
+		static void n_SetValue_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Elnonix.Preference.QuietTimeStartPreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.QuietTimeStartPreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			// Any Java value is wrapped as a plain Java.Lang.Object. SetValue decides how to read
+			// it.
+			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.SetValue (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_setValue_Ljava_lang_Object_;
+	}
+}

@@ -1,0 +1,119 @@
+using System;
+using Android.Runtime;
+
+namespace Elnonix.Preference {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.preference']/class[@name='UACheckBoxPreference']"
+	[global::Android.Runtime.Register ("com/elnonix/preference/UACheckBoxPreference", DoNotGenerateAcw=true)]
+	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Microsoft.Naming", "CA1724:TypeNamesShouldNotMatchNamespaces", Justification="Conflict is intentional")]	public abstract partial class UACheckBoxPreference : global::Android.Preferences.CheckBoxPreference, global::Elnonix.Preference.IUAPreference {
+		internal static IntPtr java_class_handle;
+
+		/// <summary>
+		/// The Java class is looked up only while java_class_handle is unset; after that the cached
+		/// handle is returned.
+		/// </summary>
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/elnonix/preference/UACheckBoxPreference", ref java_class_handle);
+			}
+		}
+
+		/// <summary>
+		/// The runtime uses this class and ThresholdType to tell when a call from a managed
+		/// subclass must go non-virtually to the Java method.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (UACheckBoxPreference); }
+		}
+
+		/// <summary>
+		/// Wraps an existing Java object; transfer decides whether this wrapper owns the JNI
+		/// reference.
+		/// </summary>
+		protected UACheckBoxPreference (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		/// <summary>
+		/// The cast throws InvalidCastException when another is not an Android Preference.
+		/// </summary>
+		public virtual int CompareTo (global::Java.Lang.Object another)
+		{
+			return base.CompareTo ((global::Android.Preferences.Preference) another);
+		}
+
+		static IntPtr id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_;
+
+		static Delegate cb_onCreateView_Landroid_view_ViewGroup_;
+#pragma warning disable 0169
+		/// <summary>
+		/// The delegate is created once and cached in a static field so it stays reachable while
+		/// Java uses it.
+		/// </summary>
+		static Delegate GetOnCreateView_Landroid_view_ViewGroup_Handler ()
+		{
+			if (cb_onCreateView_Landroid_view_ViewGroup_ == null)
+				cb_onCreateView_Landroid_view_ViewGroup_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnCreateView_Landroid_view_ViewGroup_);
+			return cb_onCreateView_Landroid_view_ViewGroup_;
+		}
+
+		static IntPtr n_OnCreateView_Landroid_view_ViewGroup_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			// Java keeps ownership of both incoming references, hence DoNotTransfer.
+			global::Elnonix.Preference.UACheckBoxPreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UACheckBoxPreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Android.Views.ViewGroup p0 = global::Java.Lang.Object.GetObject<global::Android.Views.ViewGroup> (native_p0, JniHandleOwnership.DoNotTransfer);
+			// The view goes back to Java as a local JNI reference.
+			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnCreateView (p0));
+			return __ret;
+		}
+
+		static IntPtr id_onCreateView_Landroid_view_ViewGroup_;
+
+		static Delegate cb_setValue_Ljava_lang_Object_;
+#pragma warning disable 0169
+		static Delegate GetSetValue_Ljava_lang_Object_Handler ()
+		{
+			if (cb_setValue_Ljava_lang_Object_ == null)
+				cb_setValue_Ljava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetValue_Ljava_lang_Object_);
+			return cb_setValue_Ljava_lang_Object_;
+		}
+
+		static void n_SetValue_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Elnonix.Preference.UACheckBoxPreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UACheckBoxPreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			// A Java null arrives here as a null p0, and SetValue receives it unchanged.
+			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.SetValue (p0);
+		}
+
+		static IntPtr id_setValue_Ljava_lang_Object_;
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Microsoft.Naming", "CA1707:IdentifiersShouldNotContainUnderscores", Justification = "Required for RegisterAttribute.")]
+		static Delegate cb_getPreferenceType;
+#pragma warning disable 0169
+		static Delegate GetGetPreferenceTypeHandler ()
+		{
+			if (cb_getPreferenceType == null)
+				cb_getPreferenceType = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetPreferenceType);
+			return cb_getPreferenceType;
+		}
+
+		static IntPtr n_GetPreferenceType (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Elnonix.Preference.UACheckBoxPreference __this = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UACheckBoxPreference> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.PreferenceType);
+		}
+#pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preference']/class[@name='UACheckBoxPreference']/method[@name='getPreferenceType' and count(parameter)=0]"
+		public abstract global::Elnonix.Preference.UAPreferencePreferenceType PreferenceType {
+			// Ties Java's getPreferenceType to this getter through the named handler factory.
+			[Register ("getPreferenceType", "()Lcom/elnonix/preference/UAPreference$PreferenceType;", "GetGetPreferenceTypeHandler")]
+			get;
+		}
+
+	}
+}
