@@ -1,7 +1,6 @@
 using Glad.Api.Models;
 using System.Linq;
 using Glad.Api.Models.Base;
-using Core.Models.Base;
 
 namespace Core {
   public static class ModelExtensions {

@@ -1,6 +1,4 @@
 using Xamarin.Forms;
-using FlatUIBinding;
-using FlatUIBinding.Controls;
 using Core.ViewModels;
 
 namespace Core.Views

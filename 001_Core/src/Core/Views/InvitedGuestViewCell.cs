@@ -1,7 +1,5 @@
 using Xamarin.Forms;
 using Core.ViewModels;
-using FlatUIBinding;
-using FlatUIBinding.Controls;
 
 namespace Core.Views
 {

@@ -2,11 +2,8 @@ using System;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using Core.Models;
-using Core.Models.Base;
 using Core.Resx;
-using Core.ViewModels.Base;
 using Core.Views.Cells;
-using Core.Views.Extensions;
 using Xamarin.Forms;
 
 namespace Core.Views {
@@ -130,7 +127,7 @@ namespace Core.Views {
       // This is checked once, at construction. The bar is never added if explore mode starts
       // later, and AllowAreaSelecting only toggles its visibility.
       if( IdentityContext.Current.IsExplore ) {
-        var switchIconLabel = ViewExtensions.CreateIconLabel( Color.White, "FontAwesome", FontAwesome.Retweet, fontSize: 16 );
+        var switchIconLabel = ViewExtensions.CreateIconLabel( Color.White, "FontAwesome", FontAwesome.Retweet, size: 16 );
         switchIconLabel.WidthRequest = 24;
         switchIconLabel.VerticalOptions = LayoutOptions.CenterAndExpand;
         switchIconLabel.VerticalTextAlignment = TextAlignment.Center;

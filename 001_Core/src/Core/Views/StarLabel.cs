@@ -41,15 +41,15 @@ namespace Core.Views
 
 		public StarLabel (string binding)
 		{
-			SetBinding (StarsProperty, binding);
-			SetBinding (IsVisibleProperty, binding, converter: new HasValueConverter());
+			this.SetBinding (StarsProperty, binding);
+			this.SetBinding (IsVisibleProperty, binding, converter: new HasValueConverter());
 		}
 
 		/// <summary>
 		/// Content is rebuilt only when Stars changes. A later FontSize change takes effect on the
 		/// next Stars change.
 		/// </summary>
-		protected override void OnPropertyChanged (string propertyName)
+		protected override void OnPropertyChanged ([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
 		{
 			base.OnPropertyChanged (propertyName);
 

@@ -41,9 +41,9 @@ namespace Glad.Api.Models
         }
 
         /// <summary>
-        /// Private to this class, so other code cannot call it as an extension.
+        /// True when the string holds more than whitespace; the app's code calls it as an extension.
         /// </summary>
-        static bool HasValue(this string value)
+        public static bool HasValue(this string value)
         {
             return !string.IsNullOrWhiteSpace(value);
         }

@@ -1,0 +1,157 @@
+// Part of the phone's stand-in (stubs/PhoneHost): the main thread and the platform services that
+// Xamarin.Forms asks of its host. Nothing is drawn; the screen is rendered as text (Phone.cs).
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace PhoneHost
+{
+    /// <summary>
+    /// The phone's main thread: work posted to it runs when the host pumps it.
+    /// </summary>
+    public class MainThread : SynchronizationContext, IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+    {
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        int requests;
+        volatile bool answered;
+        public Thread Thread { get; private set; }
+
+        public MainThread()
+        {
+            DiagnosticListener.AllListeners.Subscribe(this);
+        }
+
+        // The app's web requests are counted through .NET's HTTP diagnostics, so that the host
+        // waits for their answers before it shows the screen.
+        public void OnNext(DiagnosticListener listener)
+        {
+            if (listener.Name == "HttpHandlerDiagnosticListener")
+                listener.Subscribe(this);
+        }
+
+        public void OnNext(KeyValuePair<string, object> e)
+        {
+            if (e.Key == "System.Net.Http.Request")
+                Interlocked.Increment(ref requests);
+            else if (e.Key == "System.Net.Http.Response")
+            {
+                // The answer is read and handed back to the main thread after this.
+                answered = true;
+                Interlocked.Decrement(ref requests);
+            }
+        }
+
+        public void OnCompleted() { }
+
+        public void OnError(Exception error) { }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            answered = false;
+            queue.Add(() => d(state));
+        }
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (Thread.CurrentThread == Thread)
+                d(state);
+            else
+                using (var done = new ManualResetEventSlim())
+                {
+                    queue.Add(() => { d(state); done.Set(); });
+                    done.Wait();
+                }
+        }
+
+        /// <summary>
+        /// Runs posted work on the calling thread until none has come for the quiet time.
+        /// </summary>
+        public void RunUntilIdle(int quietMilliseconds = 100)
+        {
+            Thread = Thread.CurrentThread;
+            var previous = Current;
+            SetSynchronizationContext(this);
+            try
+            {
+                Action action;
+                var waited = Stopwatch.StartNew();
+                while (queue.TryTake(out action, quietMilliseconds) || Volatile.Read(ref requests) > 0 || (answered && waited.ElapsedMilliseconds < 5000))
+                {
+                    if (action != null)
+                        waited.Restart();
+                    action?.Invoke();
+                }
+            }
+            finally
+            {
+                SetSynchronizationContext(previous);
+            }
+        }
+    }
+
+    public class PlatformServices : IPlatformServices
+    {
+        readonly MainThread mainThread;
+
+        public PlatformServices(MainThread mainThread)
+        {
+            this.mainThread = mainThread;
+        }
+
+        public bool IsInvokeRequired => Thread.CurrentThread != mainThread.Thread;
+
+        public OSAppTheme RequestedTheme => OSAppTheme.Light;
+
+        public string RuntimePlatform => Device.Android;
+
+        public void BeginInvokeOnMainThread(Action action) => mainThread.Post(_ => action(), null);
+
+        public Ticker CreateTicker() => new PhoneTicker();
+
+        public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+
+        public string GetHash(string input) => GetMD5Hash(input);
+
+        public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input)));
+
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size == NamedSize.Large ? 22 : size == NamedSize.Small ? 12 : 15;
+
+        public Color GetNamedColor(string name) => Color.Default;
+
+        public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(new MemoryStream());
+
+        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("The phone stand-in has no isolated storage.");
+
+        public void OpenUriAction(Uri uri) => Console.WriteLine("[phone] open " + uri);
+
+        public void StartTimer(TimeSpan interval, Func<bool> callback)
+        {
+            Timer timer = null;
+            timer = new Timer(_ => mainThread.Post(__ => { if (!callback()) timer.Dispose(); }, null), null, interval, interval);
+        }
+
+        public void QuitApplication() { }
+
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(100, 20));
+
+        class PhoneTicker : Ticker
+        {
+            protected override void EnableTimer() { }
+            protected override void DisableTimer() { }
+        }
+    }
+
+    public class SystemResourcesProvider : ISystemResourcesProvider
+    {
+        public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+    }
+}
