@@ -60,7 +60,7 @@ public static class Server
 
         app.MapGet("/api/areas", () => Results.Json(Areas().Select(a => new { id = (string)a["id"], name = (string)a["name"], district = (string)a["district"] })));
 
-        // The invited-guests view of the token's reservation, a group per status.
+        // The invited-guests view of the token's reservation, a group per status in name order.
         app.MapGet("/api/views/invitedguests", (HttpRequest request) =>
         {
             var reservation = Reservation(request);
@@ -69,7 +69,7 @@ public static class Server
             lock (gate)
             {
                 var guests = reservation["guests"].AsArray();
-                var groups = guests.GroupBy(g => (string)g["status"]).Select(g => new
+                var groups = guests.GroupBy(g => (string)g["status"]).OrderBy(g => g.Key).Select(g => new
                 {
                     title = g.Key,
                     items = g.Select(guest => new

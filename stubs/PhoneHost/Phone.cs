@@ -27,6 +27,7 @@ namespace PhoneHost
         readonly List<(string Text, Action Tap)> targets = new List<(string, Action)>();
         readonly Dictionary<string, Action<string>> fields = new Dictionary<string, Action<string>>();
         List<Page> shown = new List<Page>();
+        static readonly System.Reflection.PropertyInfo PlatformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
 
         public Phone(string contactsPath = null)
         {
@@ -156,6 +157,9 @@ namespace PhoneHost
         bool UpdateShown()
         {
             var now = Visible();
+            // Pages on screen are on the platform: their alerts reach the host.
+            foreach (var page in now.Concat(new[] { App.MainPage }))
+                PlatformEnabled.SetValue(page, true);
             var before = shown;
             shown = now;
             var gone = before.Where(p => !now.Contains(p)).Reverse().ToList();
@@ -245,7 +249,7 @@ namespace PhoneHost
                 var alert = dialog as AlertArguments;
                 var sheet = dialog as ActionSheetArguments;
                 if (alert != null)
-                    sb.AppendLine("*** " + alert.Title + ": " + alert.Message.Trim().Replace("\n", " / ") + "   [" + alert.Accept + "]" + (alert.Cancel != null ? " [" + alert.Cancel + "]" : ""));
+                    sb.AppendLine("*** " + alert.Title + ": " + alert.Message.Trim().Replace("\n", " / ") + "   " + string.Join(" ", new[] { alert.Accept, alert.Cancel }.Where(b => b != null).Select(b => "[" + b + "]")));
                 else
                     sb.AppendLine("*** " + sheet.Title + ": " + string.Join(" ", sheet.Buttons.Select(b => "[" + b + "]")) + (sheet.Cancel != null ? " [" + sheet.Cancel + "]" : ""));
             }

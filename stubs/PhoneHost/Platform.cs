@@ -129,7 +129,7 @@ namespace PhoneHost
 
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(new MemoryStream());
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("The phone stand-in has no isolated storage.");
+        public IIsolatedStorageFile GetUserStoreForApplication() => new EmptyStorage();
 
         public void OpenUriAction(Uri uri) => Console.WriteLine("[phone] open " + uri);
 
@@ -148,6 +148,19 @@ namespace PhoneHost
             protected override void EnableTimer() { }
             protected override void DisableTimer() { }
         }
+    }
+
+    /// <summary>
+    /// The app's storage: nothing is kept, so image caches always miss.
+    /// </summary>
+    class EmptyStorage : IIsolatedStorageFile
+    {
+        public Task CreateDirectoryAsync(string path) => Task.CompletedTask;
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(false);
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(false);
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(DateTimeOffset.MinValue);
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(new MemoryStream());
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(new MemoryStream());
     }
 
     public class SystemResourcesProvider : ISystemResourcesProvider

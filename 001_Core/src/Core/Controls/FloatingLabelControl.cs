@@ -5,14 +5,18 @@ using Xamarin.Forms;
 namespace Core.Controls
 {
 	/// <summary>
-	/// An entry whose placeholder stands as a label above it, in the focused colour while it has
-	/// focus.
+	/// An entry whose placeholder floats up as a label above it once it holds text, in the focused
+	/// colour while it has focus.
 	/// </summary>
 	public class FloatingLabelControl : ContentView
 	{
 		public static readonly BindableProperty TextProperty =
 			BindableProperty.Create ("Text", typeof(string), typeof(FloatingLabelControl), null, BindingMode.TwoWay,
-				propertyChanged: (b, o, n) => ((FloatingLabelControl)b).entry.Text = (string)n);
+				propertyChanged: (b, o, n) => {
+					var control = (FloatingLabelControl)b;
+					control.entry.Text = (string)n;
+					control.label.IsVisible = !string.IsNullOrEmpty ((string)n);
+				});
 
 		readonly Label label;
 		readonly ExtendedEntry entry;
@@ -21,7 +25,7 @@ namespace Core.Controls
 
 		public FloatingLabelControl ()
 		{
-			label = new Label { FontSize = 12, TextColor = Color.Gray };
+			label = new Label { FontSize = 12, TextColor = Color.Gray, IsVisible = false };
 			entry = new ExtendedEntry ();
 			entry.TextChanged += (s, e) => Text = e.NewTextValue;
 			entry.Completed += (s, e) => Completed?.Invoke (this, e);

@@ -45,6 +45,7 @@ namespace Core.ViewModels
 
 		public async Task ExecuteCloseCommand()
 		{
+			App.Instance.Identity = IdentityContext.Create(null, true);
 			await Navigation.PopModalAsync();
 		}
 
