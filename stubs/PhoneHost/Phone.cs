@@ -43,13 +43,14 @@ namespace PhoneHost
         }
 
         /// <summary>
-        /// Starts the app with the brand's Config, handing it the app link if one is given.
+        /// Starts the app with the brand's Config (or the given one), handing it the app link if one
+        /// is given.
         /// </summary>
-        public string Start(string appLink = null)
+        public string Start(string appLink = null, IConfig config = null)
         {
             Run(() =>
             {
-                App = new App(new Glad.Config());
+                App = new App(config ?? new Glad.Config());
                 if (appLink != null)
                     App.SendOnAppLinkRequestReceived(new Uri(appLink));
                 App.SendStart();

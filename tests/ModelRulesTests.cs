@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using Core;
+using Glad.Api.Models;
+using Xunit;
+
+namespace Tests
+{
+    public class ModelRulesTests
+    {
+        [Fact]
+        public void GetResourceGivesTheFirstValueOfATagAndEmptyWhenNoneMatches()
+        {
+            var stay = new MyStay();
+            stay.AddResource("sign_out", "Sign Out");
+            stay.AddResource("sign_out", "Later");
+            Assert.Equal("Sign Out", stay.GetResource("sign_out"));
+            Assert.Equal(string.Empty, stay.GetResource("missing"));
+            Assert.Equal(string.Empty, ((MyStay)null).GetResource("sign_out"));
+        }
+
+        [Fact]
+        public void GetPathResourceGivesNullWhenNoneMatches()
+        {
+            var stay = new MyStay();
+            stay.AddPathDetails(ResourceItem.Path_Invite_Guest_All_View, "api/views/invitedguests");
+            Assert.Equal("api/views/invitedguests", stay.GetPathResource("invite_guest_all_view"));
+            Assert.Null(stay.GetPathResource("missing"));
+        }
+
+        [Fact]
+        public void ToIconLooksUpThePrefixedKeyInTheIconMap()
+        {
+            Assert.Equal("dark-sun", "clear-day".ToIcon("weather-"));
+            Assert.Equal("fork", "restaurant".ToIcon());
+            Assert.Null("no-such-key".ToIcon());
+        }
+
+        [Fact]
+        public void AnInvitationIsValidOnlyWithEmailAndBothNames()
+        {
+            var guest = new InvitedGuest { Email = "a@example.com", FirstName = "A", LastName = "B" };
+            Assert.True(guest.IsValid());
+            guest.LastName = "  ";
+            Assert.False(guest.IsValid());
+            Assert.False(((InvitedGuest)null).IsValid());
+        }
+
+        [Fact]
+        public void ATabViewWithOneTabGivesThatTabsViewWithItsBottomButtons()
+        {
+            var buttons = new List<ActionDetail> { new ActionDetail("Book", "ticket") };
+            var inner = new ViewDescriptor { Title = "Inner", BottomButtons = new List<ActionDetail>() };
+            var tabs = new TabViewDescriptor { BottomButtons = buttons };
+            tabs.Tabs.Add(new TabPage { View = inner });
+            Assert.Same(inner, tabs.GetView());
+            Assert.Same(buttons, inner.BottomButtons);
+
+            tabs.Tabs.Add(new TabPage { View = new ViewDescriptor() });
+            Assert.Same(tabs, tabs.GetView());
+            var empty = new TabViewDescriptor();
+            Assert.Same(empty, empty.GetView());
+        }
+
+        [Fact]
+        public void AGuestsActionArrivesAsARemoveInviteAction()
+        {
+            var guest = Newtonsoft.Json.JsonConvert.DeserializeObject<InvitedGuest>("{\"action1\":{\"type\":\"remove-invite\",\"url\":\"api/invitedguests/3\"}}");
+            Assert.Equal("api/invitedguests/3", Assert.IsType<Glad.Api.Models.Actions.RemoveInviteAction>(guest.Action1).Url);
+        }
+    }
+}
