@@ -16,7 +16,7 @@ namespace Tests
     public sealed class TestHost : IDisposable
     {
         public WebApplication Api { get; }
-        public Phone Phone { get; } 
+        public Phone Phone { get; }
 
         public TestHost(bool api = true)
         {

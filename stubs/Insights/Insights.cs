@@ -18,7 +18,6 @@ namespace Xamarin
         public static void Report(Exception exception, Severity warningLevel = Severity.Error)
         {
             Console.WriteLine("[Insights] " + warningLevel + ": " + exception.GetType().Name + ": " + exception.Message);
-            if (Environment.GetEnvironmentVariable("PHONE_DEBUG") != null) Console.WriteLine(exception);
         }
 
         public static void Track(string trackIdentifier, IDictionary<string, string> table)

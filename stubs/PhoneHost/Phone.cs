@@ -114,7 +114,7 @@ namespace PhoneHost
             MainThread.Post(_ => action(), null);
             for (var i = 0; i < 20; i++)
             {
-                MainThread.RunUntilIdle();
+                MainThread.RunUntilIdle(() => dialogs.Count > 0);
                 if (!UpdateShown())
                     break;
             }

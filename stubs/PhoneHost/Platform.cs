@@ -2,7 +2,6 @@
 // Xamarin.Forms asks of its host. Nothing is drawn; the screen is rendered as text (Phone.cs).
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -16,47 +15,22 @@ using Xamarin.Forms.Internals;
 namespace PhoneHost
 {
     /// <summary>
-    /// The phone's main thread: work posted to it runs when the host pumps it.
+    /// The phone's main thread: work posted to it runs when the host pumps it. The app's async
+    /// work that began on it (async void methods: commands, page events) is counted until it
+    /// ends, so that the host shows the screen once the app is done.
     /// </summary>
-    public class MainThread : SynchronizationContext, IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+    public class MainThread : SynchronizationContext
     {
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
-        int requests;
-        volatile bool answered;
+        int operations;
         public Thread Thread { get; private set; }
 
-        public MainThread()
-        {
-            DiagnosticListener.AllListeners.Subscribe(this);
-        }
+        public override void OperationStarted() => Interlocked.Increment(ref operations);
 
-        // The app's web requests are counted through .NET's HTTP diagnostics, so that the host
-        // waits for their answers before it shows the screen.
-        public void OnNext(DiagnosticListener listener)
-        {
-            if (listener.Name == "HttpHandlerDiagnosticListener")
-                listener.Subscribe(this);
-        }
-
-        public void OnNext(KeyValuePair<string, object> e)
-        {
-            if (e.Key == "System.Net.Http.Request")
-                Interlocked.Increment(ref requests);
-            else if (e.Key == "System.Net.Http.Response")
-            {
-                // The answer is read and handed back to the main thread after this.
-                answered = true;
-                Interlocked.Decrement(ref requests);
-            }
-        }
-
-        public void OnCompleted() { }
-
-        public void OnError(Exception error) { }
+        public override void OperationCompleted() => Interlocked.Decrement(ref operations);
 
         public override void Post(SendOrPostCallback d, object state)
         {
-            answered = false;
             queue.Add(() => d(state));
         }
 
@@ -73,9 +47,10 @@ namespace PhoneHost
         }
 
         /// <summary>
-        /// Runs posted work on the calling thread until none has come for the quiet time.
+        /// Runs posted work on the calling thread until the app's work has ended, or waits only
+        /// for the user (an alert is open), and nothing has come for the quiet time.
         /// </summary>
-        public void RunUntilIdle(int quietMilliseconds = 100)
+        public void RunUntilIdle(Func<bool> waitingForUser, int quietMilliseconds = 50)
         {
             Thread = Thread.CurrentThread;
             var previous = Current;
@@ -84,11 +59,15 @@ namespace PhoneHost
             {
                 Action action;
                 var waited = Stopwatch.StartNew();
-                while (queue.TryTake(out action, quietMilliseconds) || Volatile.Read(ref requests) > 0 || (answered && waited.ElapsedMilliseconds < 5000))
+                while (waited.ElapsedMilliseconds < 15000)
                 {
-                    if (action != null)
+                    if (queue.TryTake(out action, quietMilliseconds))
+                    {
+                        action();
                         waited.Restart();
-                    action?.Invoke();
+                    }
+                    else if (queue.Count == 0 && (Volatile.Read(ref operations) <= 0 || waitingForUser()))
+                        break;
                 }
             }
             finally
