@@ -110,6 +110,21 @@ namespace Elnonix.Location
 				} finally {
 				}
 			}
+			[Register ("setBackgroundLocationAllowed", "(Z)V", "GetSetBackgroundLocationAllowed_ZHandler")]
+			set {
+				if (id_setBackgroundLocationAllowed_Z == IntPtr.Zero)
+					id_setBackgroundLocationAllowed_Z = JNIEnv.GetMethodID (class_ref, "setBackgroundLocationAllowed", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setBackgroundLocationAllowed_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBackgroundLocationAllowed", "(Z)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getLocationRequestOptions;
@@ -168,6 +183,21 @@ namespace Elnonix.Location
 				} finally {
 				}
 			}
+			[Register ("setLocationRequestOptions", "(Lcom/elnonix/location/LocationRequestOptions;)V", "GetSetLocationRequestOptions_Lcom_elnonix_location_LocationRequestOptions_Handler")]
+			set {
+				if (id_setLocationRequestOptions_Lcom_elnonix_location_LocationRequestOptions_ == IntPtr.Zero)
+					id_setLocationRequestOptions_Lcom_elnonix_location_LocationRequestOptions_ = JNIEnv.GetMethodID (class_ref, "setLocationRequestOptions", "(Lcom/elnonix/location/LocationRequestOptions;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLocationRequestOptions_Lcom_elnonix_location_LocationRequestOptions_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocationRequestOptions", "(Lcom/elnonix/location/LocationRequestOptions;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_isLocationUpdatesEnabled;
@@ -216,6 +246,21 @@ namespace Elnonix.Location
 						return JNIEnv.CallBooleanMethod  (Handle, id_isLocationUpdatesEnabled);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isLocationUpdatesEnabled", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setLocationUpdatesEnabled", "(Z)V", "GetSetLocationUpdatesEnabled_ZHandler")]
+			set {
+				if (id_setLocationUpdatesEnabled_Z == IntPtr.Zero)
+					id_setLocationUpdatesEnabled_Z = JNIEnv.GetMethodID (class_ref, "setLocationUpdatesEnabled", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLocationUpdatesEnabled_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocationUpdatesEnabled", "(Z)V"), __args);
 				} finally {
 				}
 			}
@@ -436,5 +481,90 @@ namespace Elnonix.Location
 #pragma warning restore 0169
 
 		static IntPtr id_requestSingleLocation_Lcom_elnonix_location_LocationRequestOptions_;
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.elnonix.location']/class[@name='UALocationManager']/constructor[@name='UALocationManager' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='com.elnonix.PreferenceDataStore']]"
+		[Register (".ctor", "(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;)V", "")]
+		public unsafe UALocationManager (global::Android.Content.Context p0, global::Elnonix.PreferenceDataStore p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				if (GetType () != typeof (UALocationManager)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_content_Context_Lcom_elnonix_PreferenceDataStore_ == IntPtr.Zero)
+					id_ctor_Landroid_content_Context_Lcom_elnonix_PreferenceDataStore_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Lcom_elnonix_PreferenceDataStore_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Lcom_elnonix_PreferenceDataStore_, __args);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.location']/class[@name='UALocationManager']/method[@name='addLocationListener' and count(parameter)=1 and parameter[1][@type='com.elnonix.location.LocationListener']]"
+		[Register ("addLocationListener", "(Lcom/elnonix/location/LocationListener;)V", "GetAddLocationListener_Lcom_elnonix_location_LocationListener_Handler")]
+		public virtual unsafe void AddLocationListener (global::Elnonix.Location.ILocationListener p0)
+		{
+			if (id_addLocationListener_Lcom_elnonix_location_LocationListener_ == IntPtr.Zero)
+				id_addLocationListener_Lcom_elnonix_location_LocationListener_ = JNIEnv.GetMethodID (class_ref, "addLocationListener", "(Lcom/elnonix/location/LocationListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addLocationListener_Lcom_elnonix_location_LocationListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addLocationListener", "(Lcom/elnonix/location/LocationListener;)V"), __args);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.location']/class[@name='UALocationManager']/method[@name='removeLocationListener' and count(parameter)=1 and parameter[1][@type='com.elnonix.location.LocationListener']]"
+		[Register ("removeLocationListener", "(Lcom/elnonix/location/LocationListener;)V", "GetRemoveLocationListener_Lcom_elnonix_location_LocationListener_Handler")]
+		public virtual unsafe void RemoveLocationListener (global::Elnonix.Location.ILocationListener p0)
+		{
+			if (id_removeLocationListener_Lcom_elnonix_location_LocationListener_ == IntPtr.Zero)
+				id_removeLocationListener_Lcom_elnonix_location_LocationListener_ = JNIEnv.GetMethodID (class_ref, "removeLocationListener", "(Lcom/elnonix/location/LocationListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeLocationListener_Lcom_elnonix_location_LocationListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeLocationListener", "(Lcom/elnonix/location/LocationListener;)V"), __args);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.location']/class[@name='UALocationManager']/method[@name='requestSingleLocation' and count(parameter)=1 and parameter[1][@type='com.elnonix.location.LocationRequestOptions']]"
+		[Register ("requestSingleLocation", "(Lcom/elnonix/location/LocationRequestOptions;)Lcom/elnonix/PendingResult;", "GetRequestSingleLocation_Lcom_elnonix_location_LocationRequestOptions_Handler")]
+		public virtual unsafe global::Elnonix.IPendingResult RequestSingleLocation (global::Elnonix.Location.LocationRequestOptions p0)
+		{
+			if (id_requestSingleLocation_Lcom_elnonix_location_LocationRequestOptions_ == IntPtr.Zero)
+				id_requestSingleLocation_Lcom_elnonix_location_LocationRequestOptions_ = JNIEnv.GetMethodID (class_ref, "requestSingleLocation", "(Lcom/elnonix/location/LocationRequestOptions;)Lcom/elnonix/PendingResult;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				global::Elnonix.IPendingResult __ret;
+				if (GetType () == ThresholdType)
+					__ret = global::Java.Lang.Object.GetObject<global::Elnonix.IPendingResult> (JNIEnv.CallObjectMethod  (Handle, id_requestSingleLocation_Lcom_elnonix_location_LocationRequestOptions_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					__ret = global::Java.Lang.Object.GetObject<global::Elnonix.IPendingResult> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "requestSingleLocation", "(Lcom/elnonix/location/LocationRequestOptions;)Lcom/elnonix/PendingResult;"), __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+			}
+		}
 	}
 }

@@ -113,6 +113,14 @@ namespace Elnonix.Preference
 #pragma warning disable 0169
 		IntPtr id_setValue_Ljava_lang_Object_;
 #pragma warning restore 0169
+		public unsafe void SetValue (global::Java.Lang.Object p0)
+		{
+			if (id_setValue_Ljava_lang_Object_ == IntPtr.Zero)
+				id_setValue_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "setValue", "(Ljava/lang/Object;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setValue_Ljava_lang_Object_, __args);
+		}
 
 	}
 }

@@ -219,5 +219,22 @@ namespace Elnonix.Preference
 			} finally {
 			}
 		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.preference']/class[@name='UAPreference.PreferenceType']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("valueOf", "(Ljava/lang/String;)Lcom/elnonix/preference/UAPreference$PreferenceType;", "")]
+		public static unsafe global::Elnonix.Preference.UAPreferencePreferenceType ValueOf (string p0)
+		{
+			if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
+				id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/elnonix/preference/UAPreference$PreferenceType;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				global::Elnonix.Preference.UAPreferencePreferenceType __ret = global::Java.Lang.Object.GetObject<global::Elnonix.Preference.UAPreferencePreferenceType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 	}
 }

@@ -103,6 +103,19 @@ namespace Elnonix.Push.Iam
                 } finally {
                 }
             }
+            [global::Android.Runtime.RegisterAttribute ("setAutoDisplayDelay", "(J)V", "GetSetAutoDisplayDelay_JHandler")]
+            set {
+                if (id_setAutoDisplayDelay_J == IntPtr.Zero)
+                    id_setAutoDisplayDelay_J = JNIEnv.GetMethodID (class_ref, "setAutoDisplayDelay", "(J)V");
+                try {
+
+                    if (((object) this).GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setAutoDisplayDelay_J, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAutoDisplayDelay", "(J)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
         static IntPtr id_getAutoDisplayDelay;
         static IntPtr id_setAutoDisplayDelay_J;
@@ -148,6 +161,19 @@ namespace Elnonix.Push.Iam
                         return JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_isAutoDisplayEnabled);
                     else
                         return JNIEnv.CallNonvirtualBooleanMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isAutoDisplayEnabled", "()Z"));
+                } finally {
+                }
+            }
+            [global::Android.Runtime.RegisterAttribute ("setAutoDisplayEnabled", "(Z)V", "GetSetAutoDisplayEnabled_ZHandler")]
+            set {
+                if (id_setAutoDisplayEnabled_Z == IntPtr.Zero)
+                    id_setAutoDisplayEnabled_Z = JNIEnv.GetMethodID (class_ref, "setAutoDisplayEnabled", "(Z)V");
+                try {
+
+                    if (((object) this).GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setAutoDisplayEnabled_Z, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAutoDisplayEnabled", "(Z)V"), new JValue (value));
                 } finally {
                 }
             }
@@ -231,6 +257,19 @@ namespace Elnonix.Push.Iam
                 } finally {
                 }
             }
+            [global::Android.Runtime.RegisterAttribute ("setDisplayAsapEnabled", "(Z)V", "GetSetDisplayAsapEnabled_ZHandler")]
+            set {
+                if (id_setDisplayAsapEnabled_Z == IntPtr.Zero)
+                    id_setDisplayAsapEnabled_Z = JNIEnv.GetMethodID (class_ref, "setDisplayAsapEnabled", "(Z)V");
+                try {
+
+                    if (((object) this).GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setDisplayAsapEnabled_Z, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDisplayAsapEnabled", "(Z)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
         static IntPtr id_isDisplayAsapEnabled;
         static IntPtr id_setDisplayAsapEnabled_Z;
@@ -279,6 +318,19 @@ namespace Elnonix.Push.Iam
                 } finally {
                 }
             }
+            [global::Android.Runtime.RegisterAttribute ("setFragmentFactory", "(Lcom/elnonix/push/iam/InAppMessageFragmentFactory;)V", "GetSetFragmentFactory_Lcom_elnonix_push_iam_InAppMessageFragmentFactory_Handler")]
+            set {
+                if (id_setFragmentFactory_Lcom_elnonix_push_iam_InAppMessageFragmentFactory_ == IntPtr.Zero)
+                    id_setFragmentFactory_Lcom_elnonix_push_iam_InAppMessageFragmentFactory_ = JNIEnv.GetMethodID (class_ref, "setFragmentFactory", "(Lcom/elnonix/push/iam/InAppMessageFragmentFactory;)V");
+                try {
+
+                    if (((object) this).GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setFragmentFactory_Lcom_elnonix_push_iam_InAppMessageFragmentFactory_, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFragmentFactory", "(Lcom/elnonix/push/iam/InAppMessageFragmentFactory;)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
         static IntPtr id_getFragmentFactory;
         static IntPtr id_setFragmentFactory_Lcom_elnonix_push_iam_InAppMessageFragmentFactory_;
@@ -322,6 +374,19 @@ namespace Elnonix.Push.Iam
                         return global::Java.Lang.Object.GetObject<InAppMessage> (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getPendingMessage), JniHandleOwnership.TransferLocalRef);
                     else
                         return global::Java.Lang.Object.GetObject<InAppMessage> (JNIEnv.CallNonvirtualObjectMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPendingMessage", "()Lcom/elnonix/push/iam/InAppMessage;")), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                }
+            }
+            [global::Android.Runtime.RegisterAttribute ("setPendingMessage", "(Lcom/elnonix/push/iam/InAppMessage;)V", "GetSetPendingMessage_Lcom_elnonix_push_iam_InAppMessage_Handler")]
+            set {
+                if (id_setPendingMessage_Lcom_elnonix_push_iam_InAppMessage_ == IntPtr.Zero)
+                    id_setPendingMessage_Lcom_elnonix_push_iam_InAppMessage_ = JNIEnv.GetMethodID (class_ref, "setPendingMessage", "(Lcom/elnonix/push/iam/InAppMessage;)V");
+                try {
+
+                    if (((object) this).GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setPendingMessage_Lcom_elnonix_push_iam_InAppMessage_, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPendingMessage", "(Lcom/elnonix/push/iam/InAppMessage;)V"), new JValue (value));
                 } finally {
                 }
             }
@@ -443,6 +508,153 @@ namespace Elnonix.Push.Iam
         /// The manager is passed as the sender, so event subscribers receive this manager and not
         /// the implementor.
         /// </summary>
+        [global::Android.Runtime.RegisterAttribute (".ctor", "(Lcom/elnonix/PreferenceDataStore;)V", "")]
+        public InAppMessageManager (PreferenceDataStore p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+                return;
+
+            try {
+                if (((object) this).GetType () != typeof (InAppMessageManager)) {
+                    SetHandle (
+                            global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), "(Lcom/elnonix/PreferenceDataStore;)V", new JValue (p0)),
+                            JniHandleOwnership.TransferLocalRef);
+                    global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "(Lcom/elnonix/PreferenceDataStore;)V", new JValue (p0));
+                    return;
+                }
+
+                if (id_ctor_Lcom_elnonix_PreferenceDataStore_ == IntPtr.Zero)
+                    id_ctor_Lcom_elnonix_PreferenceDataStore_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/elnonix/PreferenceDataStore;)V");
+                SetHandle (
+                        global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_elnonix_PreferenceDataStore_, new JValue (p0)),
+                        JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Lcom_elnonix_PreferenceDataStore_, new JValue (p0));
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.RegisterAttribute ("addListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", "GetAddListener_Lcom_elnonix_push_iam_InAppMessageManager$Listener_Handler")]
+        public virtual void AddListener (InAppMessageManager.IListener p0)
+        {
+            if (id_addListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_ == IntPtr.Zero)
+                id_addListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_ = JNIEnv.GetMethodID (class_ref, "addListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V");
+            try {
+
+                if (((object) this).GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_addListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.RegisterAttribute ("removeListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", "GetRemoveListener_Lcom_elnonix_push_iam_InAppMessageManager$Listener_Handler")]
+        public virtual void RemoveListener (InAppMessageManager.IListener p0)
+        {
+            if (id_removeListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_ == IntPtr.Zero)
+                id_removeListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_ = JNIEnv.GetMethodID (class_ref, "removeListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V");
+            try {
+
+                if (((object) this).GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_removeListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.RegisterAttribute ("showPendingMessage", "(Landroid/app/Activity;)Z", "GetShowPendingMessage_Landroid_app_Activity_Handler")]
+        public virtual bool ShowPendingMessage (global::Android.App.Activity p0)
+        {
+            if (id_showPendingMessage_Landroid_app_Activity_ == IntPtr.Zero)
+                id_showPendingMessage_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "showPendingMessage", "(Landroid/app/Activity;)Z");
+            try {
+
+                if (((object) this).GetType () == ThresholdType)
+                    return JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_showPendingMessage_Landroid_app_Activity_, new JValue (p0));
+                else
+                    return JNIEnv.CallNonvirtualBooleanMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showPendingMessage", "(Landroid/app/Activity;)Z"), new JValue (p0));
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.RegisterAttribute ("showPendingMessage", "(Landroid/app/Activity;I)Z", "GetShowPendingMessage_Landroid_app_Activity_IHandler")]
+        public virtual bool ShowPendingMessage (global::Android.App.Activity p0, int p1)
+        {
+            if (id_showPendingMessage_Landroid_app_Activity_I == IntPtr.Zero)
+                id_showPendingMessage_Landroid_app_Activity_I = JNIEnv.GetMethodID (class_ref, "showPendingMessage", "(Landroid/app/Activity;I)Z");
+            try {
+
+                if (((object) this).GetType () == ThresholdType)
+                    return JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_showPendingMessage_Landroid_app_Activity_I, new JValue (p0), new JValue (p1));
+                else
+                    return JNIEnv.CallNonvirtualBooleanMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showPendingMessage", "(Landroid/app/Activity;I)Z"), new JValue (p0), new JValue (p1));
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.RegisterAttribute ("showPendingMessage", "(Landroid/app/Activity;III)Z", "GetShowPendingMessage_Landroid_app_Activity_IIIHandler")]
+        public virtual bool ShowPendingMessage (global::Android.App.Activity p0, int p1, int p2, int p3)
+        {
+            if (id_showPendingMessage_Landroid_app_Activity_III == IntPtr.Zero)
+                id_showPendingMessage_Landroid_app_Activity_III = JNIEnv.GetMethodID (class_ref, "showPendingMessage", "(Landroid/app/Activity;III)Z");
+            try {
+
+                if (((object) this).GetType () == ThresholdType)
+                    return JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_showPendingMessage_Landroid_app_Activity_III, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+                else
+                    return JNIEnv.CallNonvirtualBooleanMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "showPendingMessage", "(Landroid/app/Activity;III)Z"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.RegisterAttribute ("registerLifeCycleCallbacks", "(Landroid/app/Application;)V", "")]
+        public static void RegisterLifeCycleCallbacks (global::Android.App.Application p0)
+        {
+            if (id_registerLifeCycleCallbacks_Landroid_app_Application_ == IntPtr.Zero)
+                id_registerLifeCycleCallbacks_Landroid_app_Application_ = JNIEnv.GetStaticMethodID (class_ref, "registerLifeCycleCallbacks", "(Landroid/app/Application;)V");
+            try {
+                JNIEnv.CallStaticVoidMethod (class_ref, id_registerLifeCycleCallbacks_Landroid_app_Application_, new JValue (p0));
+            } finally {
+            }
+        }
+
+        public event EventHandler<InAppMessageManager.DisplayEventArgs> Display {
+            add {
+                global::Java.Interop.EventHelper.AddEventHandler<InAppMessageManager.IListener, InAppMessageManager.IListenerImplementor>(
+                        ref weak_implementor_AddListener,
+                        __CreateIListenerImplementor,
+                        AddListener,
+                        __h => __h.OnDisplayHandler += value);
+            }
+            remove {
+                global::Java.Interop.EventHelper.RemoveEventHandler<InAppMessageManager.IListener, InAppMessageManager.IListenerImplementor>(
+                        ref weak_implementor_AddListener,
+                        InAppMessageManager.IListenerImplementor.__IsEmpty,
+                        RemoveListener,
+                        __h => __h.OnDisplayHandler -= value);
+            }
+        }
+
+        public event EventHandler<InAppMessageManager.PendingMessageAvailableEventArgs> PendingMessageAvailable {
+            add {
+                global::Java.Interop.EventHelper.AddEventHandler<InAppMessageManager.IListener, InAppMessageManager.IListenerImplementor>(
+                        ref weak_implementor_AddListener,
+                        __CreateIListenerImplementor,
+                        AddListener,
+                        __h => __h.OnPendingMessageAvailableHandler += value);
+            }
+            remove {
+                global::Java.Interop.EventHelper.RemoveEventHandler<InAppMessageManager.IListener, InAppMessageManager.IListenerImplementor>(
+                        ref weak_implementor_AddListener,
+                        InAppMessageManager.IListenerImplementor.__IsEmpty,
+                        RemoveListener,
+                        __h => __h.OnPendingMessageAvailableHandler -= value);
+            }
+        }
+
+        WeakReference weak_implementor_AddListener;
+
         private InAppMessageManager.IListenerImplementor __CreateIListenerImplementor ()
         {
             return new InAppMessageManager.IListenerImplementor (this);
