@@ -146,6 +146,20 @@ namespace Android.Preferences
         }
     }
 
+    /// <summary>
+    /// Makes the screens that hold preferences (on a device, an activity's preference manager
+    /// does).
+    /// </summary>
+    public static class PreferenceManager
+    {
+        public static PreferenceScreen CreatePreferenceScreen(Content.Context context)
+        {
+            var screen = Jvm.New("android/preference/PreferenceScreen");
+            screen["context"] = Jvm.Get(context.Handle);
+            return Java.Lang.Object.GetObject<PreferenceScreen>(screen.Handle, JniHandleOwnership.TransferLocalRef);
+        }
+    }
+
     [Register("android/preference/PreferenceScreen", DoNotGenerateAcw = true)]
     public sealed class PreferenceScreen : Preference
     {

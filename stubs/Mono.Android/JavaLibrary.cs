@@ -13,6 +13,12 @@ namespace Java.Interop
         const string Preference = "android/preference/Preference";
         const string PreferenceType = "com/elnonix/preference/UAPreference$PreferenceType";
 
+        // Reading the application first starts the Java side.
+        static JavaLibrary()
+        {
+            Jvm.Class("java/lang/Object");
+        }
+
         /// <summary>
         /// The application object that the device made at start.
         /// </summary>
