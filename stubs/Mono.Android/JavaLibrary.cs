@@ -64,7 +64,7 @@ namespace Java.Interop
             Jvm.Define("android/app/Activity", "android/content/Context");
             Jvm.Define("android/os/Handler", "java/lang/Object");
             Jvm.Define("android/location/Location", "java/lang/Object");
-            Jvm.Define("android/util/AttributeSet", null).IsInterface = true;
+            Jvm.Define("android/util/AttributeSet", null);
             Jvm.Define("android/view/View", "java/lang/Object");
             Jvm.Define("android/view/ViewGroup", "android/view/View");
             Jvm.Define(Preference, "java/lang/Object")
@@ -101,8 +101,8 @@ namespace Java.Interop
             Jvm.Define("com/elnonix/BaseManager", "java/lang/Object");
             Jvm.Define("com/elnonix/PreferenceDataStore", "java/lang/Object")
                 .Method("<init>", "(Landroid/content/Context;)V", (self, args) => Field(self, "context", args[0]));
-            Jvm.Define("com/elnonix/PendingResult", null).IsInterface = true;
-            Jvm.Define("com/elnonix/location/LocationListener", null).IsInterface = true;
+            Jvm.Define("com/elnonix/PendingResult", null);
+            Jvm.Define("com/elnonix/location/LocationListener", null);
             Jvm.Define("com/elnonix/location/LocationRequestOptions", "java/lang/Object")
                 .Method("<init>", "(I)V", (self, args) => Field(self, "priority", args[0]));
             // A pending result ends with its result, or is cancelled before that.
@@ -161,7 +161,7 @@ namespace Java.Interop
                 .Method("getMessage", "()Lcom/elnonix/push/iam/InAppMessage;", (self, args) => self["message"])
                 .Method("setMessage", "(Lcom/elnonix/push/iam/InAppMessage;)V", (self, args) => Field(self, "message", args[0]));
             Jvm.Define("com/elnonix/push/iam/InAppMessageFragmentFactory", "java/lang/Object");
-            Jvm.Define("com/elnonix/push/iam/InAppMessageManager$Listener", null).IsInterface = true;
+            Jvm.Define("com/elnonix/push/iam/InAppMessageManager$Listener", null);
             var manager = Jvm.Define("com/elnonix/push/iam/InAppMessageManager", "com/elnonix/BaseManager")
                 .Method("<init>", "(Lcom/elnonix/PreferenceDataStore;)V", (self, args) =>
                 {
@@ -218,7 +218,7 @@ namespace Java.Interop
 
         static void Preferences()
         {
-            Jvm.Define("com/elnonix/preference/UAPreference", null).IsInterface = true;
+            Jvm.Define("com/elnonix/preference/UAPreference", null);
             var type = Jvm.Define(PreferenceType, "java/lang/Enum");
             var constants = types.Select(name => { var c = Jvm.New(PreferenceType); c["name"] = name; type[name] = c; return c; }).ToArray();
             var array = Jvm.New("java/lang/Object");

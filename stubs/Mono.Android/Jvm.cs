@@ -36,7 +36,6 @@ namespace Java.Interop
         public string Name { get; }
         public JavaClass Super { get; }
         public List<JavaClass> Interfaces { get; } = new List<JavaClass>();
-        public bool IsInterface { get; set; }
         internal readonly Dictionary<string, JavaMethod> Methods = new Dictionary<string, JavaMethod>();
 
         public JavaClass(string name, JavaClass super)

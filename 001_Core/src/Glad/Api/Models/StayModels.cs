@@ -7,7 +7,6 @@ namespace Glad.Api.Models
     public class Adornment
     {
         public Adornment() { }
-        public string Text { get; set; }
     }
 
     public class GroupedItem<T>
@@ -32,8 +31,7 @@ namespace Glad.Api.Models
 
     public enum GuestBookStatusEnum
     {
-        None,
-        Signed
+        None
     }
 
     public class WeatherDetail
@@ -87,8 +85,6 @@ namespace Glad.Api.Models
     /// </summary>
     public class AuthError
     {
-        [JsonProperty("error")]
-        public string Error { get; set; }
         [JsonProperty("error_description")]
         public string Description { get; set; }
     }

@@ -14,26 +14,15 @@ namespace Glad.Api.Models.Actions
         public BaseAction()
         {
         }
-
-        public string Type { get; set; }
     }
 
     public class RemoveInviteAction : BaseAction
     {
-        public RemoveInviteAction()
-        {
-            Type = "remove-invite";
-        }
-
         public string Url { get; set; }
     }
 
     public class FavoriteAction : BaseAction
     {
-        public FavoriteAction()
-        {
-            Type = "favorite";
-        }
     }
 
     /// <summary>
