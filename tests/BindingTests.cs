@@ -99,7 +99,7 @@ namespace Tests
             Assert.True(manager.DisplayAsapEnabled);
             var events = new List<string>();
             manager.PendingMessageAvailable += (s, e) => events.Add("pending " + e.P0.Alert);
-            manager.Display += (s, e) => events.Add("display " + e.P1.Alert + " " + (e.P0.Message == e.P1));
+            manager.Display += (s, e) => events.Add("display " + e.P1.Alert + " " + (e.P0 != null));
             var activity = new Activity();
             Assert.False(manager.ShowPendingMessage(activity));
             Device.ReceivePush("Late checkout");

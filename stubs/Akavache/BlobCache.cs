@@ -11,7 +11,7 @@ namespace Akavache
 {
     public static class BlobCache
     {
-        public static IBlobCache LocalMachine { get; set; } = new InMemoryBlobCache();
+        public static IBlobCache LocalMachine { get; } = new InMemoryBlobCache();
     }
 
     public interface IBlobCache

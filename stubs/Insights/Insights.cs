@@ -10,9 +10,7 @@ namespace Xamarin
     {
         public enum Severity
         {
-            Warning,
-            Error,
-            Critical
+            Error
         }
 
         public static void Report(Exception exception, Severity warningLevel = Severity.Error)

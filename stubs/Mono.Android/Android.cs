@@ -12,12 +12,6 @@ namespace Android.Content
         protected Context() { }
         protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
-
-    [Register("android/content/Context", DoNotGenerateAcw = true)]
-    internal class ContextInvoker : Context
-    {
-        public ContextInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
 }
 
 namespace Android.App

@@ -157,9 +157,7 @@ namespace Java.Interop
         {
             Jvm.Define("com/elnonix/push/iam/InAppMessage", "java/lang/Object")
                 .Method("getAlert", "()Ljava/lang/String;", (self, args) => self["alert"]);
-            Jvm.Define("com/elnonix/push/iam/InAppMessageFragment", "java/lang/Object")
-                .Method("getMessage", "()Lcom/elnonix/push/iam/InAppMessage;", (self, args) => self["message"])
-                .Method("setMessage", "(Lcom/elnonix/push/iam/InAppMessage;)V", (self, args) => Field(self, "message", args[0]));
+            Jvm.Define("com/elnonix/push/iam/InAppMessageFragment", "java/lang/Object");
             Jvm.Define("com/elnonix/push/iam/InAppMessageFragmentFactory", "java/lang/Object");
             Jvm.Define("com/elnonix/push/iam/InAppMessageManager$Listener", null);
             var manager = Jvm.Define("com/elnonix/push/iam/InAppMessageManager", "com/elnonix/BaseManager")

@@ -183,26 +183,6 @@ namespace Elnonix.Location {
 
 	}
 
-	[global::Android.Runtime.Register ("com/elnonix/location/PendingLocationResult", DoNotGenerateAcw=true)]
-	internal partial class PendingLocationResultInvoker : PendingLocationResult {
-
-		public PendingLocationResultInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (PendingLocationResultInvoker); }
-		}
-
-		static IntPtr id_onCancel;
-		[Register ("onCancel", "()V", "GetOnCancelHandler")]
-		protected override unsafe void OnCancel ()
-		{
-			if (id_onCancel == IntPtr.Zero)
-				id_onCancel = JNIEnv.GetMethodID (class_ref, "onCancel", "()V");
-			JNIEnv.CallVoidMethod  (Handle, id_onCancel);
-		}
-
-	}
-
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.location']/interface[@name='LocationListener']"
 	[Register ("com/elnonix/location/LocationListener", "", "Elnonix.Location.ILocationListenerInvoker")]
 	public partial interface ILocationListener : IJavaObject, IDisposable {

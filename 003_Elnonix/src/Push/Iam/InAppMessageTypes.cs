@@ -92,24 +92,6 @@ namespace Elnonix.Push.Iam {
 			}
 		}
 
-		static IntPtr id_getMessage;
-		public virtual unsafe global::Elnonix.Push.Iam.InAppMessage Message {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.push.iam']/class[@name='InAppMessageFragment']/method[@name='getMessage' and count(parameter)=0]"
-			[Register ("getMessage", "()Lcom/elnonix/push/iam/InAppMessage;", "GetGetMessageHandler")]
-			get {
-				if (id_getMessage == IntPtr.Zero)
-					id_getMessage = JNIEnv.GetMethodID (class_ref, "getMessage", "()Lcom/elnonix/push/iam/InAppMessage;");
-				try {
-
-					if (GetType () == ThresholdType)
-						return global::Java.Lang.Object.GetObject<global::Elnonix.Push.Iam.InAppMessage> (JNIEnv.CallObjectMethod  (Handle, id_getMessage), JniHandleOwnership.TransferLocalRef);
-					else
-						return global::Java.Lang.Object.GetObject<global::Elnonix.Push.Iam.InAppMessage> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMessage", "()Lcom/elnonix/push/iam/InAppMessage;")), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
-			}
-		}
-
 	}
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.push.iam']/class[@name='InAppMessageFragmentFactory']"
@@ -181,28 +163,6 @@ namespace Elnonix.Push.Iam {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.push.iam']/class[@name='InAppMessageFragmentFactory']/method[@name='createFragment' and count(parameter)=1 and parameter[1][@type='com.elnonix.push.iam.InAppMessage']]"
 		[Register ("createFragment", "(Lcom/elnonix/push/iam/InAppMessage;)Lcom/elnonix/push/iam/InAppMessageFragment;", "GetCreateFragment_Lcom_elnonix_push_iam_InAppMessage_Handler")]
 		public abstract global::Elnonix.Push.Iam.InAppMessageFragment CreateFragment (global::Elnonix.Push.Iam.InAppMessage p0);
-
-	}
-
-	[global::Android.Runtime.Register ("com/elnonix/push/iam/InAppMessageFragmentFactory", DoNotGenerateAcw=true)]
-	internal partial class InAppMessageFragmentFactoryInvoker : InAppMessageFragmentFactory {
-
-		public InAppMessageFragmentFactoryInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (InAppMessageFragmentFactoryInvoker); }
-		}
-
-		static IntPtr id_createFragment_Lcom_elnonix_push_iam_InAppMessage_;
-		[Register ("createFragment", "(Lcom/elnonix/push/iam/InAppMessage;)Lcom/elnonix/push/iam/InAppMessageFragment;", "GetCreateFragment_Lcom_elnonix_push_iam_InAppMessage_Handler")]
-		public override unsafe global::Elnonix.Push.Iam.InAppMessageFragment CreateFragment (global::Elnonix.Push.Iam.InAppMessage p0)
-		{
-			if (id_createFragment_Lcom_elnonix_push_iam_InAppMessage_ == IntPtr.Zero)
-				id_createFragment_Lcom_elnonix_push_iam_InAppMessage_ = JNIEnv.GetMethodID (class_ref, "createFragment", "(Lcom/elnonix/push/iam/InAppMessage;)Lcom/elnonix/push/iam/InAppMessageFragment;");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Elnonix.Push.Iam.InAppMessageFragment> (JNIEnv.CallObjectMethod  (Handle, id_createFragment_Lcom_elnonix_push_iam_InAppMessage_, __args), JniHandleOwnership.TransferLocalRef);
-		}
 
 	}
 }
