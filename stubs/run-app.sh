@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 port="${GLAD_API_PORT:-5080}"
-dotnet build Glad.sln -v q -nologo > /dev/null
+build=$(dotnet build Glad.sln -v q -nologo 2>&1) || { echo "$build"; exit 1; }
 dotnet stubs/GladApi/bin/Debug/net10.0/GladApi.dll "http://127.0.0.1:$port" > /dev/null 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null; wait $server 2>/dev/null || true' EXIT

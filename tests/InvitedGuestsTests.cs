@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Tests
@@ -61,6 +62,26 @@ namespace Tests
                 Assert.Contains("--- Add Guest", screen);
                 screen = host.Do("answer OK", "online", "back");
                 Assert.DoesNotContain("Eva", screen);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AnInviteThatFailsAtTheServerIsReportedAndTheFormStaysOpen(bool restarted)
+        {
+            using (var host = OpenGuests())
+            {
+                host.Do("tap Add Guest", "type First Name Eva", "type Last Name Lind", "type Email eva@example.com");
+                host.Api.StopAsync().Wait();
+                // A restarted server no longer knows the sign-in's token and answers 401.
+                var api = restarted ? GladApi.Server.Start(host.Api.Urls.First()) : null;
+                string screen = null;
+                var output = TestHost.Console(() => screen = host.Do("tap Send Invitation"));
+                api?.StopAsync().Wait();
+                Assert.Contains("*** Error: " + (restarted ? "Response status code does not indicate success: 401" : "Connection refused"), screen);
+                Assert.Contains("--- Add Guest", screen);
+                Assert.Contains("[Insights] Error: " + (restarted ? "ApiException" : "ApiRequestException"), output);
             }
         }
 

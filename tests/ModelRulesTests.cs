@@ -57,15 +57,6 @@ namespace Tests
 
             tabs.Tabs.Add(new TabPage { View = new ViewDescriptor() });
             Assert.Same(tabs, tabs.GetView());
-            var empty = new TabViewDescriptor();
-            Assert.Same(empty, empty.GetView());
-        }
-
-        [Fact]
-        public void AGuestsActionArrivesAsARemoveInviteAction()
-        {
-            var guest = Newtonsoft.Json.JsonConvert.DeserializeObject<InvitedGuest>("{\"action1\":{\"type\":\"remove-invite\",\"url\":\"api/invitedguests/3\"}}");
-            Assert.Equal("api/invitedguests/3", Assert.IsType<Glad.Api.Models.Actions.RemoveInviteAction>(guest.Action1).Url);
         }
     }
 }

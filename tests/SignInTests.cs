@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Core;
 using Xunit;
 
@@ -13,20 +12,17 @@ namespace Tests
         {
             using (var host = new TestHost())
             {
-                var console = Console.Out;
-                var output = new StringWriter();
-                Console.SetOut(output);
-                string screen;
-                try { screen = host.SignIn(); }
-                finally { Console.SetOut(console); }
+                string screen = null;
+                var output = TestHost.Console(() => screen = host.SignIn());
 
+                Assert.Contains("[busy overlay shown]\n[busy overlay hidden]", screen);
                 Assert.DoesNotContain("Sign In", screen);
                 Assert.Contains("--- My Stay ---", screen);
                 Assert.Contains("Dune House", screen);
                 Assert.True(IdentityContext.Current.IsAuthenticated);
                 Assert.Same(IdentityContext.Current, host.Phone.App.Identity);
-                Assert.Contains("[Insights] Account/SignIn", output.ToString());
-                Assert.Contains("\"Area\":\"Harbour\"", output.ToString());
+                Assert.Contains("[Insights] Account/SignIn", output);
+                Assert.Contains("\"Area\":\"Harbour\"", output);
             }
         }
 
@@ -70,12 +66,14 @@ namespace Tests
         }
 
         [Fact]
-        public void AnUnreachableServerShowsTheLoginErrorWithTheReason()
+        public void AnUnreachableServerShowsTheLoginErrorWithTheReasonAndIsReported()
         {
             using (var host = new TestHost(api: false))
             {
-                var screen = host.SignIn();
+                string screen = null;
+                var output = TestHost.Console(() => screen = host.SignIn());
                 Assert.Contains("*** Error: Sign in failed. Connection refused", screen);
+                Assert.Contains("[Insights] Error: ApiRequestException: Connection refused", output);
                 Assert.Contains("--- Sign In ---", screen);
             }
         }

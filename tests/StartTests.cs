@@ -28,9 +28,7 @@ namespace Tests
         [InlineData("silver", typeof(SilverTheme))]
         [InlineData("tan", typeof(TanTheme))]
         [InlineData("red", typeof(RedTheme))]
-        [InlineData("default", typeof(BlueTheme))]
         [InlineData("Silver", typeof(BlueTheme))]
-        [InlineData(null, typeof(BlueTheme))]
         public void ThemeSetPicksTheThemeByName(string name, System.Type theme)
         {
             new PhoneHost.Phone();

@@ -39,6 +39,19 @@ namespace Tests
             return Do("type Email " + email, "type Check-in date " + checkin, "tap I accept the terms", "tap Sign In");
         }
 
+        /// <summary>
+        /// What the app writes to the console while the action runs: the Insights stand-in's lines.
+        /// </summary>
+        public static string Console(Action action)
+        {
+            var console = System.Console.Out;
+            var output = new System.IO.StringWriter();
+            System.Console.SetOut(output);
+            try { action(); }
+            finally { System.Console.SetOut(console); }
+            return output.ToString();
+        }
+
         public void Dispose()
         {
             Api?.StopAsync().Wait();

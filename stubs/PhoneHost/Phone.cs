@@ -24,6 +24,7 @@ namespace PhoneHost
         public App App { get; private set; }
 
         readonly List<object> dialogs = new List<object>();
+        readonly List<string> overlay = new List<string>();
         readonly List<(string Text, Action Tap)> targets = new List<(string, Action)>();
         readonly Dictionary<string, Action<string>> fields = new Dictionary<string, Action<string>>();
         List<Page> shown = new List<Page>();
@@ -40,6 +41,7 @@ namespace PhoneHost
             CrossConnectivity.Current.IsConnected = true;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) => dialogs.Add(alert));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, sheet) => dialogs.Add(sheet));
+            MessagingCenter.Subscribe<Page, bool>(this, Page.BusySetSignalName, (page, busy) => overlay.Add(busy ? "[busy overlay shown]" : "[busy overlay hidden]"));
         }
 
         /// <summary>
@@ -225,14 +227,16 @@ namespace PhoneHost
         }
 
         /// <summary>
-        /// The screen as text: the theme, the visible page, and any alert over it. Remembers what
-        /// can be tapped and typed into.
+        /// The screen as text: the busy overlay's comings and goings since the last screen, the
+        /// theme, the visible page, and any alert over it. Remembers what can be tapped and typed into.
         /// </summary>
         public string Screen()
         {
             targets.Clear();
             fields.Clear();
             var sb = new StringBuilder();
+            overlay.ForEach(line => sb.AppendLine(line));
+            overlay.Clear();
             if (App == null)
                 return "(no app)";
             var bar = App.MainPage is MasterDetailPage ? ((MasterDetailPage)App.MainPage).Detail as NavigationPage : null;

@@ -24,19 +24,14 @@ namespace Core.Views
 	public enum ReturnKeyType
 	{
 		Default,
-		Go,
 		Next,
-		Search,
-		Send,
 		Done
 	}
 
 	public enum AutoCapitalizationType
 	{
 		None,
-		Words,
-		Sentences,
-		All
+		Words
 	}
 
 	/// <summary>

@@ -31,7 +31,6 @@ namespace Glad.Api.Models
 
     public enum GuestBookStatusEnum
     {
-        None
     }
 
     public class WeatherDetail
