@@ -22,7 +22,8 @@ location.BackgroundLocationAllowed = true;
 var options = new LocationRequestOptions(1);
 location.LocationRequestOptions = options;
 Console.WriteLine($"updates enabled: {location.LocationUpdatesEnabled}, background allowed: {location.BackgroundLocationAllowed}, options kept: {ReferenceEquals(options, location.LocationRequestOptions)}");
-EventHandler<LocationEventArgs> onLocation = (s, e) => Console.WriteLine($"location event: {e.P0.Latitude}, {e.P0.Longitude}");
+var events = 0;
+EventHandler<LocationEventArgs> onLocation = (s, e) => { events++; Console.WriteLine($"location event: {e.P0.Latitude}, {e.P0.Longitude}"); };
 location.Location += onLocation;
 var single = location.RequestSingleLocation();
 var withOptions = location.RequestSingleLocation(options);
@@ -30,8 +31,9 @@ var cancelled = location.RequestSingleLocation();
 cancelled.Cancel();
 Device.ReportPosition(52.37, 4.89);
 location.Location -= onLocation;
+var before = events;
 Device.ReportPosition(48.85, 2.35);
-Console.WriteLine("(no location event after the handler is removed)");
+Console.WriteLine($"location events after the handler is removed: {events - before}");
 foreach (var (name, pending) in new[] { ("single", single), ("with options", withOptions), ("cancelled", cancelled) })
 {
     var position = pending.Result as Android.Locations.Location;
@@ -47,10 +49,10 @@ var factory = new Factory();
 messages.FragmentFactory = factory;
 Console.WriteLine($"delay {messages.AutoDisplayDelay}, auto display {messages.AutoDisplayEnabled}, asap {messages.DisplayAsapEnabled}, factory kept: {ReferenceEquals(factory, messages.FragmentFactory)}");
 messages.PendingMessageAvailable += (s, e) => Console.WriteLine($"pending message available: {e.P0.Alert}");
-messages.Display += (s, e) => Console.WriteLine($"display: {e.P1.Alert} in a fragment from the factory: {e.P0 is Factory.Fragment}");
+messages.Display += (s, e) => Console.WriteLine($"display: {e.P1.Alert} in {e.P0}, a fragment from the factory: {e.P0 is Factory.Fragment}");
 var activity = new Activity();
 Console.WriteLine($"show with nothing pending: {messages.ShowPendingMessage(activity)}");
-var forms = new Func<bool>[] { () => messages.ShowPendingMessage(activity), () => messages.ShowPendingMessage(activity, 1), () => messages.ShowPendingMessage(activity, 1, 2, 3) };
+var forms = new Func<bool>[] { () => messages.ShowPendingMessage(activity), () => messages.ShowPendingMessage(activity, 0x7f0a0001), () => messages.ShowPendingMessage(activity, 0x7f0a0001, 0x10a0000, 0x10a0001) };
 for (var i = 0; i < forms.Length; i++)
 {
     Device.ReceivePush("Message " + (i + 1));
@@ -59,10 +61,17 @@ for (var i = 0; i < forms.Length; i++)
 }
 messages.PendingMessage = messages.CurrentMessage;
 Console.WriteLine($"pending set back: {messages.PendingMessage.Alert}");
+messages.AutoDisplayEnabled = true;
 InAppMessageManager.RegisterLifeCycleCallbacks((Application)context);
-Console.WriteLine($"lifecycle callbacks registered: {Device.LifeCycleApplication != null}");
+Console.WriteLine("lifecycle callbacks registered, auto display on; a push, then the activity resumes:");
+Device.ReceivePush("Message 4");
+Device.ResumeActivity(activity);
+Console.WriteLine($"pending: {messages.PendingMessage?.Alert ?? "none"}, current: {messages.CurrentMessage.Alert}");
 InAppMessageManager.UnregisterLifeCycleCallbacks();
-Console.WriteLine($"lifecycle callbacks registered: {Device.LifeCycleApplication != null}");
+Console.WriteLine("lifecycle callbacks unregistered; a push, then the activity resumes:");
+Device.ReceivePush("Message 5");
+Device.ResumeActivity(activity);
+Console.WriteLine($"pending: {messages.PendingMessage?.Alert ?? "none"}, current: {messages.CurrentMessage.Alert}");
 
 Console.WriteLine("== Preferences");
 var screen = PreferenceManager.CreatePreferenceScreen(context);
@@ -70,8 +79,7 @@ foreach (var preference in Preferences(context))
 {
     var value = ValueFor(preference.PreferenceType.ToString());
     preference.SetValue(value);
-    screen.AddPreference((Preference)preference);
-    Console.WriteLine($"{preference.GetType().Name}: {preference.PreferenceType}, set to {value}");
+    Console.WriteLine($"{preference.GetType().Name}: {preference.PreferenceType}, set to {value}, added: {screen.AddPreference((Preference)preference)}");
 }
 new UAPreferenceAdapter(screen).ApplyElnoNixPreferences();
 Console.WriteLine("applied; the SDK holds: " + string.Join(", ", Device.Settings.Select(p => p.Key + "=" + p.Value)));
@@ -100,7 +108,8 @@ static Java.Lang.Object ValueFor(string type) => type switch
 {
     "QUIET_TIME_START" => 22L * 60,
     "QUIET_TIME_END" => 7L * 60,
-    "CHANNEL_ID" or "USER_ID" => "typed-by-user",
+    "CHANNEL_ID" => "channel-7f3a",
+    "USER_ID" => "guest-ana",
     "ANALYTICS_ENABLED" => false,
     _ => true
 };

@@ -26,6 +26,16 @@ namespace Elnonix {
 
 	}
 
+	[global::Android.Runtime.Register ("com/elnonix/BaseManager", DoNotGenerateAcw=true)]
+	internal partial class BaseManagerInvoker : BaseManager {
+
+		public BaseManagerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (BaseManagerInvoker); }
+		}
+	}
+
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix']/class[@name='PreferenceDataStore']"
 	[global::Android.Runtime.Register ("com/elnonix/PreferenceDataStore", DoNotGenerateAcw=true)]
 	public partial class PreferenceDataStore : global::Java.Lang.Object {

@@ -89,7 +89,12 @@ namespace Java.Lang
 
         public static implicit operator Object(string value) => new Object(Jvm.HandleOf(JavaLibrary.Box(value)), JniHandleOwnership.TransferLocalRef);
 
-        public override string ToString() => Jvm.Get(Handle)["value"]?.ToString() ?? Jvm.Get(Handle).Class.Name.Replace('/', '.');
+        public override string ToString()
+        {
+            var self = Jvm.Get(Handle);
+            var toString = self.Class.Find("toString", "()Ljava/lang/String;");
+            return toString != null ? (string)((JavaObject)toString(self, new object[0]))["value"] : self["value"]?.ToString() ?? self.Class.Name.Replace('/', '.');
+        }
 
         public void Dispose()
         {

@@ -69,7 +69,8 @@ namespace Java.Interop
             Jvm.Define("android/view/ViewGroup", "android/view/View");
             Jvm.Define(Preference, "java/lang/Object")
                 .Method("<init>", "(Landroid/content/Context;Landroid/util/AttributeSet;)V", (self, args) => Field(self, "context", args[0]))
-                .Method("compareTo", "(Landroid/preference/Preference;)I", (self, args) => 0)
+                // Preferences sort by their order, which a screen gives them as they are added.
+                .Method("compareTo", "(Landroid/preference/Preference;)I", (self, args) => Order(self) - Order((JavaObject)args[0]))
                 .Method("getSummary", "()Ljava/lang/CharSequence;", (self, args) => self["summary"])
                 .Method("onCreateView", "(Landroid/view/ViewGroup;)Landroid/view/View;", (self, args) =>
                 {
@@ -81,10 +82,22 @@ namespace Java.Interop
             Jvm.Define("android/preference/CheckBoxPreference", Preference)
                 .Method("isChecked", "()Z", (self, args) => Equals(self["checked"], true));
             Jvm.Define("android/preference/DialogPreference", Preference)
-                .Method("onDialogClosed", "(Z)V", (self, args) => Field(self, "dialogResult", args[0]));
+                .Method("onDialogClosed", "(Z)V", (self, args) => null);
+            // A preference is added once; adding it again returns false.
             Jvm.Define("android/preference/PreferenceScreen", Preference)
-                .Method("addPreference", "(Landroid/preference/Preference;)Z", (self, args) => { List(self, "preferences").Add((JavaObject)args[0]); return true; });
+                .Method("addPreference", "(Landroid/preference/Preference;)Z", (self, args) =>
+                {
+                    var preferences = List(self, "preferences");
+                    var preference = (JavaObject)args[0];
+                    if (preferences.Contains(preference))
+                        return false;
+                    preference["order"] = preference["order"] ?? preferences.Count;
+                    preferences.Add(preference);
+                    return true;
+                });
         }
+
+        static int Order(JavaObject preference) => (int?)preference["order"] ?? int.MaxValue;
 
         /// <summary>
         /// A Java boxed value, as Java code receives a bool, long or string.
@@ -104,7 +117,7 @@ namespace Java.Interop
             Jvm.Define("com/elnonix/PendingResult", null);
             Jvm.Define("com/elnonix/location/LocationListener", null);
             Jvm.Define("com/elnonix/location/LocationRequestOptions", "java/lang/Object")
-                .Method("<init>", "(I)V", (self, args) => Field(self, "priority", args[0]));
+                .Method("<init>", "(I)V", (self, args) => null);
             // A pending result ends with its result, or is cancelled before that.
             Jvm.Define("com/elnonix/location/PendingLocationResult", "java/lang/Object", "com/elnonix/PendingResult")
                 .Method("cancel", "()V", (self, args) =>
@@ -117,7 +130,6 @@ namespace Java.Interop
                     return null;
                 })
                 .Method("isDone", "()Z", (self, args) => self["done"] != null)
-                .Method("isCancelled", "()Z", (self, args) => self["cancelled"] != null)
                 .Method("getResult", "()Ljava/lang/Object;", (self, args) => self["result"])
                 .Method("setResult", "(Ljava/lang/Object;)V", (self, args) =>
                 {
@@ -144,7 +156,6 @@ namespace Java.Interop
                 .Method("requestSingleLocation", "(Lcom/elnonix/location/LocationRequestOptions;)Lcom/elnonix/PendingResult;", (self, args) =>
                 {
                     var request = Jvm.New("com/elnonix/location/UALocationManager$SingleLocationRequest");
-                    request["options"] = args[0];
                     Device.SingleRequests.Add(request);
                     return request;
                 });
@@ -157,7 +168,9 @@ namespace Java.Interop
         {
             Jvm.Define("com/elnonix/push/iam/InAppMessage", "java/lang/Object")
                 .Method("getAlert", "()Ljava/lang/String;", (self, args) => self["alert"]);
-            Jvm.Define("com/elnonix/push/iam/InAppMessageFragment", "java/lang/Object");
+            // A fragment tells the container it was put in and its animations, as toString.
+            Jvm.Define("com/elnonix/push/iam/InAppMessageFragment", "java/lang/Object")
+                .Method("toString", "()Ljava/lang/String;", (self, args) => Box(self.Class.Name.Substring(self.Class.Name.LastIndexOfAny(new[] { '/', '$', '_' }) + 1) + "{id=0x" + ((int)self["container"]).ToString("x") + ", animations " + self["enter"] + "/" + self["exit"] + "}"));
             Jvm.Define("com/elnonix/push/iam/InAppMessageFragmentFactory", "java/lang/Object");
             Jvm.Define("com/elnonix/push/iam/InAppMessageManager$Listener", null);
             var manager = Jvm.Define("com/elnonix/push/iam/InAppMessageManager", "com/elnonix/BaseManager")
@@ -178,9 +191,9 @@ namespace Java.Interop
                 })
                 .Method("addListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", (self, args) => { List(self, "listeners").Add((JavaObject)args[0]); return null; })
                 .Method("removeListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", (self, args) => { List(self, "listeners").Remove((JavaObject)args[0]); return null; })
-                .Method("showPendingMessage", "(Landroid/app/Activity;)Z", (self, args) => Show(self, (JavaObject)args[0]))
-                .Method("showPendingMessage", "(Landroid/app/Activity;I)Z", (self, args) => Show(self, (JavaObject)args[0]))
-                .Method("showPendingMessage", "(Landroid/app/Activity;III)Z", (self, args) => Show(self, (JavaObject)args[0]))
+                .Method("showPendingMessage", "(Landroid/app/Activity;)Z", (self, args) => Show(self, (JavaObject)args[0], ContentId, 0, 0))
+                .Method("showPendingMessage", "(Landroid/app/Activity;I)Z", (self, args) => Show(self, (JavaObject)args[0], (int)args[1], 0, 0))
+                .Method("showPendingMessage", "(Landroid/app/Activity;III)Z", (self, args) => Show(self, (JavaObject)args[0], (int)args[1], (int)args[2], (int)args[3]))
                 .Method("registerLifeCycleCallbacks", "(Landroid/app/Application;)V", (self, args) => { Device.LifeCycleApplication = (JavaObject)args[0]; return null; })
                 .Method("unregisterLifeCycleCallbacks", "()V", (self, args) => { Device.LifeCycleApplication = null; return null; });
             manager.Method("getPendingMessage", "()Lcom/elnonix/push/iam/InAppMessage;", (self, args) => self["pending"]);
@@ -190,11 +203,15 @@ namespace Java.Interop
             Property(manager, "getFragmentFactory", "setFragmentFactory", "Lcom/elnonix/push/iam/InAppMessageFragmentFactory;", "fragmentFactory");
         }
 
+        // android.R.id.content: an activity's content view, where a message goes unless a container is given.
+        const int ContentId = 0x01020002;
+
         /// <summary>
-        /// Shows the pending message in the activity: its fragment, from the factory when one is
-        /// set, becomes the current message's, and the listeners hear of it.
+        /// Shows the pending message in the activity's container with the given animations: its
+        /// fragment, from the factory when one is set, becomes the current message's, and the
+        /// listeners hear of it.
         /// </summary>
-        static object Show(JavaObject self, JavaObject activity)
+        static object Show(JavaObject self, JavaObject activity, int container, int enter, int exit)
         {
             var message = (JavaObject)self["pending"];
             if (message == null)
@@ -203,8 +220,9 @@ namespace Java.Interop
             var fragment = factory != null
                 ? (JavaObject)Jvm.Call(factory, "createFragment", "(Lcom/elnonix/push/iam/InAppMessage;)Lcom/elnonix/push/iam/InAppMessageFragment;", message)
                 : Jvm.New("com/elnonix/push/iam/InAppMessageFragment");
-            fragment["message"] = message;
-            fragment["activity"] = activity;
+            fragment["container"] = container;
+            fragment["enter"] = enter;
+            fragment["exit"] = exit;
             self["pending"] = null;
             self["current"] = message;
             foreach (var listener in List(self, "listeners").ToList())
@@ -262,7 +280,7 @@ namespace Java.Interop
             }
 
             // The adapter gives each preference of the screen the SDK's value, and applies their
-            // values to the SDK; the channel and user ids are the SDK's own and are not applied.
+            // values to the SDK.
             Jvm.Define("com/elnonix/preference/UAPreferenceAdapter", "java/lang/Object")
                 .Method("<init>", "(Landroid/preference/PreferenceScreen;)V", (self, args) =>
                 {
@@ -282,7 +300,7 @@ namespace Java.Interop
                     {
                         var name = Name(preference);
                         var value = (JavaObject)preference["value"];
-                        if (value != null && name != "CHANNEL_ID" && name != "USER_ID")
+                        if (value != null)
                             Device.Settings[name] = value["value"];
                     }
                     return null;
@@ -302,13 +320,9 @@ namespace Java.Interop
         internal static readonly List<JavaObject> SingleRequests = new List<JavaObject>();
         internal static readonly List<JavaObject> MessageManagers = new List<JavaObject>();
 
-        public static readonly Dictionary<string, object> Settings = new Dictionary<string, object>
-        {
-            { "CHANNEL_ID", "0f4c2b7e-channel" },
-            { "USER_ID", "user-42" }
-        };
+        public static readonly Dictionary<string, object> Settings = new Dictionary<string, object>();
 
-        public static JavaObject LifeCycleApplication { get; internal set; }
+        internal static JavaObject LifeCycleApplication;
 
         /// <summary>
         /// A position of the device: the listeners of every manager with updates enabled hear it,
@@ -327,6 +341,18 @@ namespace Java.Interop
                 Jvm.Call(request, "setResult", "(Ljava/lang/Object;)V", location);
                 SingleRequests.Remove(request);
             }
+        }
+
+        /// <summary>
+        /// The user brings an activity to the front: while the lifecycle callbacks are registered,
+        /// each manager with auto display enabled shows its pending message in it.
+        /// </summary>
+        public static void ResumeActivity(Android.App.Activity activity)
+        {
+            if (LifeCycleApplication == null)
+                return;
+            foreach (var manager in MessageManagers.Where(m => (bool)Jvm.Call(m, "isAutoDisplayEnabled", "()Z")).ToList())
+                Jvm.Call(manager, "showPendingMessage", "(Landroid/app/Activity;)Z", Jvm.Get(activity.Handle));
         }
 
         /// <summary>

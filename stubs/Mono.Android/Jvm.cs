@@ -225,8 +225,6 @@ namespace Java.Interop
             return types;
         }
 
-        internal static string ReturnType(string signature) => signature.Substring(signature.IndexOf(')') + 1);
-
         static object FromJni(string type, long value)
         {
             switch (type)
@@ -235,19 +233,6 @@ namespace Java.Interop
                 case "I": return (int)value;
                 case "J": return value;
                 default: return Get((IntPtr)value);
-            }
-        }
-
-        internal static long ToJni(object value)
-        {
-            switch (value)
-            {
-                case null: return 0;
-                case bool b: return b ? 1 : 0;
-                case int i: return i;
-                case long l: return l;
-                case JavaObject o: return (long)o.Handle;
-                default: throw new InvalidOperationException("not a Java value: " + value);
             }
         }
 

@@ -177,10 +177,49 @@ namespace Elnonix.Location {
 			}
 		}
 
+		static Delegate cb_onCancel;
+#pragma warning disable 0169
+		static Delegate GetOnCancelHandler ()
+		{
+			if (cb_onCancel == null)
+				cb_onCancel = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_OnCancel);
+			return cb_onCancel;
+		}
+
+		static void n_OnCancel (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Elnonix.Location.PendingLocationResult __this = global::Java.Lang.Object.GetObject<global::Elnonix.Location.PendingLocationResult> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.OnCancel ();
+		}
+#pragma warning restore 0169
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.location']/class[@name='PendingLocationResult']/method[@name='onCancel' and count(parameter)=0]"
 		[Register ("onCancel", "()V", "GetOnCancelHandler")]
 		protected abstract void OnCancel ();
 
+	}
+
+	[global::Android.Runtime.Register ("com/elnonix/location/PendingLocationResult", DoNotGenerateAcw=true)]
+	internal partial class PendingLocationResultInvoker : PendingLocationResult {
+
+		public PendingLocationResultInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (PendingLocationResultInvoker); }
+		}
+
+		static IntPtr id_onCancel;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.location']/class[@name='PendingLocationResult']/method[@name='onCancel' and count(parameter)=0]"
+		[Register ("onCancel", "()V", "GetOnCancelHandler")]
+		protected override unsafe void OnCancel ()
+		{
+			if (id_onCancel == IntPtr.Zero)
+				id_onCancel = JNIEnv.GetMethodID (class_ref, "onCancel", "()V");
+			try {
+				JNIEnv.CallVoidMethod  (Handle, id_onCancel);
+			} finally {
+			}
+		}
 	}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.elnonix.location']/interface[@name='LocationListener']"

@@ -504,10 +504,6 @@ namespace Elnonix.Push.Iam
             }
         }
         
-        /// <summary>
-        /// The manager is passed as the sender, so event subscribers receive this manager and not
-        /// the implementor.
-        /// </summary>
         [global::Android.Runtime.RegisterAttribute (".ctor", "(Lcom/elnonix/PreferenceDataStore;)V", "")]
         public InAppMessageManager (PreferenceDataStore p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
@@ -533,7 +529,7 @@ namespace Elnonix.Push.Iam
             }
         }
 
-        [global::Android.Runtime.RegisterAttribute ("addListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", "GetAddListener_Lcom_elnonix_push_iam_InAppMessageManager$Listener_Handler")]
+        [global::Android.Runtime.RegisterAttribute ("addListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", "GetAddListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_Handler")]
         public virtual void AddListener (InAppMessageManager.IListener p0)
         {
             if (id_addListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_ == IntPtr.Zero)
@@ -548,7 +544,7 @@ namespace Elnonix.Push.Iam
             }
         }
 
-        [global::Android.Runtime.RegisterAttribute ("removeListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", "GetRemoveListener_Lcom_elnonix_push_iam_InAppMessageManager$Listener_Handler")]
+        [global::Android.Runtime.RegisterAttribute ("removeListener", "(Lcom/elnonix/push/iam/InAppMessageManager$Listener;)V", "GetRemoveListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_Handler")]
         public virtual void RemoveListener (InAppMessageManager.IListener p0)
         {
             if (id_removeListener_Lcom_elnonix_push_iam_InAppMessageManager_Listener_ == IntPtr.Zero)
@@ -655,6 +651,10 @@ namespace Elnonix.Push.Iam
 
         WeakReference weak_implementor_AddListener;
 
+        /// <summary>
+        /// The manager is passed as the sender, so event subscribers receive this manager and not
+        /// the implementor.
+        /// </summary>
         private InAppMessageManager.IListenerImplementor __CreateIListenerImplementor ()
         {
             return new InAppMessageManager.IListenerImplementor (this);

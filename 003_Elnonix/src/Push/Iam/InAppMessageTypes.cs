@@ -24,6 +24,22 @@ namespace Elnonix.Push.Iam {
 
 		protected InAppMessage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+		static Delegate cb_getAlert;
+#pragma warning disable 0169
+		static Delegate GetGetAlertHandler ()
+		{
+			if (cb_getAlert == null)
+				cb_getAlert = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetAlert);
+			return cb_getAlert;
+		}
+
+		static IntPtr n_GetAlert (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Elnonix.Push.Iam.InAppMessage __this = global::Java.Lang.Object.GetObject<global::Elnonix.Push.Iam.InAppMessage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.Alert);
+		}
+#pragma warning restore 0169
+
 		static IntPtr id_getAlert;
 		public virtual unsafe string Alert {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.push.iam']/class[@name='InAppMessage']/method[@name='getAlert' and count(parameter)=0]"
@@ -164,5 +180,30 @@ namespace Elnonix.Push.Iam {
 		[Register ("createFragment", "(Lcom/elnonix/push/iam/InAppMessage;)Lcom/elnonix/push/iam/InAppMessageFragment;", "GetCreateFragment_Lcom_elnonix_push_iam_InAppMessage_Handler")]
 		public abstract global::Elnonix.Push.Iam.InAppMessageFragment CreateFragment (global::Elnonix.Push.Iam.InAppMessage p0);
 
+	}
+
+	[global::Android.Runtime.Register ("com/elnonix/push/iam/InAppMessageFragmentFactory", DoNotGenerateAcw=true)]
+	internal partial class InAppMessageFragmentFactoryInvoker : InAppMessageFragmentFactory {
+
+		public InAppMessageFragmentFactoryInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (InAppMessageFragmentFactoryInvoker); }
+		}
+
+		static IntPtr id_createFragment_Lcom_elnonix_push_iam_InAppMessage_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.push.iam']/class[@name='InAppMessageFragmentFactory']/method[@name='createFragment' and count(parameter)=1 and parameter[1][@type='com.elnonix.push.iam.InAppMessage']]"
+		[Register ("createFragment", "(Lcom/elnonix/push/iam/InAppMessage;)Lcom/elnonix/push/iam/InAppMessageFragment;", "GetCreateFragment_Lcom_elnonix_push_iam_InAppMessage_Handler")]
+		public override unsafe global::Elnonix.Push.Iam.InAppMessageFragment CreateFragment (global::Elnonix.Push.Iam.InAppMessage p0)
+		{
+			if (id_createFragment_Lcom_elnonix_push_iam_InAppMessage_ == IntPtr.Zero)
+				id_createFragment_Lcom_elnonix_push_iam_InAppMessage_ = JNIEnv.GetMethodID (class_ref, "createFragment", "(Lcom/elnonix/push/iam/InAppMessage;)Lcom/elnonix/push/iam/InAppMessageFragment;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return global::Java.Lang.Object.GetObject<global::Elnonix.Push.Iam.InAppMessageFragment> (JNIEnv.CallObjectMethod  (Handle, id_createFragment_Lcom_elnonix_push_iam_InAppMessage_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 	}
 }
