@@ -111,6 +111,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ARemoveThatFailsAtTheServerShowsTheErrorAndEndsTheOverlay()
+        {
+            using (var host = OpenGuests())
+            {
+                host.Do("tap (trash) #1");
+                host.Api.StopAsync().Wait();
+                var screen = host.Do("answer Yes");
+                Assert.Contains("[busy overlay shown]\n[busy overlay hidden]", screen);
+                Assert.Contains("*** Error: Connection refused", screen);
+                Assert.Contains("Carl Berg", screen);
+            }
+        }
+
+        [Fact]
         public void APickedContactFillsTheForm()
         {
             using (var host = OpenGuests())

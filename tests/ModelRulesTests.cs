@@ -57,6 +57,10 @@ namespace Tests
 
             tabs.Tabs.Add(new TabPage { View = new ViewDescriptor() });
             Assert.Same(tabs, tabs.GetView());
+
+            var byPath = new TabViewDescriptor { BottomButtons = buttons };
+            byPath.Tabs.Add(new TabPage { Path = "api/views/rentals" });
+            Assert.Same(byPath, byPath.GetView());
         }
     }
 }

@@ -108,7 +108,7 @@ namespace Core
                     new Setter
                     {
                         Property = Label.FontSizeProperty,
-                        Value = 15
+                        Value = 12
                     }
                 }
             };

@@ -14,9 +14,9 @@ namespace Core.ViewModels
             get { return _firstName; }
             set
             {
-                // The comparison ignores case, so an edit that changes only letter case is not
-                // stored and raises no notification. Null equals only null.
-                if (string.Equals(_firstName, value, StringComparison.OrdinalIgnoreCase))
+                // The comparison is ordinal, so an edit that changes only letter case is stored
+                // and notified. Null equals only null.
+                if (string.Equals(_firstName, value, StringComparison.Ordinal))
                     return;
                 _firstName = value;
                 OnPropertyChanged("FirstName");
@@ -27,7 +27,7 @@ namespace Core.ViewModels
             get { return _lastName; }
             set
             {
-                if (string.Equals(_lastName, value, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(_lastName, value, StringComparison.Ordinal))
                     return;
                 _lastName = value;
                 OnPropertyChanged("LastName");
@@ -38,7 +38,7 @@ namespace Core.ViewModels
             get { return _email; }
             set
             {
-                if (string.Equals(_email, value, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(_email, value, StringComparison.Ordinal))
                     return;
                 _email = value;
                 OnPropertyChanged("Email");

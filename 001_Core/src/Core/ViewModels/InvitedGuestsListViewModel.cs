@@ -163,11 +163,17 @@ namespace Core.ViewModels
 				var url = ((RemoveInviteAction)item.Action1).Url;
 				var client = new Data.ApiServiceClient ();
 
-				await client.Delete(url);
-				// Reloads the list so the removed guest drops out.
-				await ExecuteRefreshCommand();
+				try {
+					await client.Delete(url);
+					// Reloads the list so the removed guest drops out.
+					await ExecuteRefreshCommand();
 					
-				IsBusy = false;
+					IsBusy = false;
+				} catch (Refit.ApiException ex) {
+					HandleApiException (ex, Path);
+				} catch (Exception ex) {
+					HandleException (ex);
+				}
 			}
 		}
 	}

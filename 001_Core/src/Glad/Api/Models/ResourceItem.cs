@@ -123,7 +123,7 @@ namespace Glad.Api.Models
         public const String Path_Contact_Us_View = "contact_us_view";
 
         public const String Path_Restaurant_All_View = "restaurant_all_view";
-        public const String Path_Restaurant_Detail_View = "rental_detail_view";
+        public const String Path_Restaurant_Detail_View = "restaurant_detail_view";
 
         public const String Path_Activity_All_View = "activity_all_view";
         public const String Path_Activity_Detail_View = "activity_detail_view";

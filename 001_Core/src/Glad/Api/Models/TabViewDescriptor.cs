@@ -20,11 +20,12 @@ namespace Glad.Api.Models
         /// <summary>
         /// With exactly one tab, returns that tab's view instead of the tab container. It copies
         /// this descriptor's BottomButtons onto that view, overwriting its own, so the buttons are
-        /// not dropped. With a null list, zero tabs or two or more, it returns this.
+        /// not dropped. With a null list, zero tabs, two or more, or one tab without a view (given
+        /// only by its Path), it returns this.
         /// </summary>
         public ViewDescriptor GetView() {
           
-            if(Tabs != null && Tabs.Count == 1) {
+            if(Tabs != null && Tabs.Count == 1 && Tabs[0].View != null) {
               
                 var view = Tabs[0].View;
                 view.BottomButtons = BottomButtons;

@@ -619,7 +619,7 @@ namespace Glad.Api.Models.Icons
             new IconModel { Key = "directory.fishing-charter.fishing-charter-outline", Icon = "fish", Search = String.Empty },
             new IconModel { Key = "directory.fishing-charter.marlin", Icon = "Fish", Search = String.Empty },
             new IconModel { Key = "directory.fishing-charter.sailfish", Icon = "Fish", Search = String.Empty },
-            new IconModel { Key = "directory.fitness-center.fitness-center", Icon = "bird", Search = String.Empty },
+            new IconModel { Key = "directory.fitness-center.fitness-center", Icon = "gym", Search = String.Empty },
             new IconModel { Key = "directory.florists.flower-adult-child", Icon = "flower", Search = String.Empty },
             new IconModel { Key = "directory.florists.flowers", Icon = "flower", Search = String.Empty },
             new IconModel { Key = "directory.guest-services.front-desk-bell", Icon = "concierge", Search = String.Empty },
