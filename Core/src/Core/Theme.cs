@@ -333,7 +333,7 @@ namespace Core
                 }
             };
 
-            var sectiontTitleLabelStyle = new Style(typeof(Label))
+            var sectionTitleLabelStyle = new Style(typeof(Label))
             {
                 BasedOn = defaultLabelStyle,
                 Setters =
@@ -368,7 +368,7 @@ namespace Core
             Application.Current.Resources.Add("HtmlTextStyle", htmlLabelStyle);
             Application.Current.Resources.Add("TitleTextBoldStyle", titleTextBoldLabelStyle);
             Application.Current.Resources.Add("SmallGrayTextStyle", smallGrayTextLabelStyle);
-            Application.Current.Resources.Add("SectionTitleStyle", sectiontTitleLabelStyle);
+            Application.Current.Resources.Add("SectionTitleStyle", sectionTitleLabelStyle);
             // Keyed styles apply only where a view names them. Lookups are case-sensitive, so this
             // key must be used in lower case.
             Application.Current.Resources.Add("listTitleStyle", listTextLabelStyle);

@@ -33,12 +33,12 @@ namespace Core.ViewModels
 
             MessagingCenter.Subscribe<InvitedGuestsSelectFromContactsViewModel>(this, "InvitedGuestLoadedFromContacts", (vm) =>
             {
-                InvitedGuestEntryViewModel t;
-                if (me.TryGetTarget(out t))
+                InvitedGuestEntryViewModel self;
+                if (me.TryGetTarget(out self))
                 {
                     // A contacts pick replaces the whole Entry instead of copying fields, so the
                     // bound form shows the picked values.
-                    t.Entry = vm.InvitedGuestEntryFromContacts;
+                    self.Entry = vm.InvitedGuestEntryFromContacts;
                 }
             });
 

@@ -24,10 +24,10 @@ namespace Core.ViewModels
 			// The message name must match the one in Unsubscribe, or the handler keeps firing
 			// after the page is gone.
 			Xamarin.Forms.MessagingCenter.Subscribe<InvitedGuestEntryViewModel>(this, "InvitedGuestsRefresh", async (vm) => {
-				InvitedGuestsListViewModel slf;
-				if(!me.TryGetTarget(out slf)) return;
+				InvitedGuestsListViewModel self;
+				if(!me.TryGetTarget(out self)) return;
 
-				await slf.ExecuteRefreshCommand();
+				await self.ExecuteRefreshCommand();
 			});
 		}
 
