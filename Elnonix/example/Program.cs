@@ -1,4 +1,4 @@
-// The ElnoNix binding's jobs, run on the stand-ins of its Android host (stubs/Mono.Android):
+// What the ElnoNix binding does, run on the stand-ins of its Android host (stubs/Mono.Android):
 // location, in-app messages, preferences and the type registrations. Prints what comes back.
 using System;
 using System.Linq;

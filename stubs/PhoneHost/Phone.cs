@@ -368,9 +368,9 @@ namespace PhoneHost
 
         static string LabelText(Label label)
         {
-            if (label.FontFamily == "FontAwesome" && label.Text != null)
+            if (label.FontFamily == Core.Views.IconLabel.FontAwesome && label.Text != null)
                 return string.Join(" ", label.Text.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(glyph => "(" + (typeof(Core.Views.FontAwesome).GetFields().FirstOrDefault(f => (string)f.GetValue(null) == glyph)?.Name.ToLowerInvariant() ?? "icon") + ")"));
-            if (label.FontFamily == "icons" && !string.IsNullOrEmpty(label.Text))
+            if (label.FontFamily == Core.Views.IconLabel.Icons && !string.IsNullOrEmpty(label.Text))
                 return "(" + label.Text + ")";
             return label.Text;
         }

@@ -12,7 +12,7 @@ namespace Core.Views
     {
         public FavoriteToggleButton()
         {
-            var iconLabel = ViewExtensions.CreateIconLabel(Color.Gray, "FontAwesome", FontAwesome.Heart, null, null, 30);
+            var iconLabel = ViewExtensions.CreateIconLabel(Color.Gray, IconLabel.FontAwesome, FontAwesome.Heart, null, null, 30);
             this.SetBinding(
                 IsVisibleProperty,
                 new Binding("FavoriteModel.Action", converter: new HasValueConverter()));

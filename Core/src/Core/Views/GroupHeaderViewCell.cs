@@ -48,14 +48,9 @@ namespace Core.Views
         {
             base.OnBindingContextChanged();
 
-            if (BindingContext != null)
+            if (BindingContext is Core.ViewModels.GroupItemViewModel group)
             {
-                var bindingContext = BindingContext;
-
-                if (bindingContext is Core.ViewModels.GroupItemViewModel)
-                {
-                    label.Text = ((Core.ViewModels.GroupItemViewModel)bindingContext).Title;
-                }
+                label.Text = group.Title;
             }
         }
     }

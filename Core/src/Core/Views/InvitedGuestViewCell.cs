@@ -14,9 +14,7 @@ namespace Core.Views
 		{
 			Height = RowHeight;
 
-			var view = new InvitedGuestItemView();
-
-			View = view;
+			View = new InvitedGuestItemView();
 		}
 	}
 
@@ -39,7 +37,7 @@ namespace Core.Views
 			var subtitle = ViewExtensions.CreateLabel(null, "Guest.SubTitle", "SmallTextStyle");
 			this.AddView(subtitle, 1, 0);
 				
-			var icon = ViewExtensions.CreateIconLabel(Color.Gray, "FontAwesome", FontAwesome.Trash, size: 20);
+			var icon = ViewExtensions.CreateIconLabel(Color.Gray, IconLabel.FontAwesome, FontAwesome.Trash, size: 20);
 
 			// Binds by name to DeleteItemCommand on the row's InvitedGuestItemViewModel.
 			icon.SetTapCommand ("DeleteItemCommand");

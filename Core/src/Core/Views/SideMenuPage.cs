@@ -19,7 +19,7 @@ namespace Core.Views {
     public SideMenuPage() {
       // A single space keeps Title non-empty while showing no text.
       Title = " ";
-      Icon = ( FileImageSource )"menu.png";
+      Icon = "menu.png";
 
       BackgroundColor = Color.FromHex( "#ffffff" );
 
@@ -82,7 +82,7 @@ namespace Core.Views {
         Orientation = StackOrientation.Horizontal
       };
 
-      var iconLabel = ViewExtensions.CreateIconLabel( Color.White, "icons", null, "MenuHeaderModel.WeatherIcon", null, 20 );
+      var iconLabel = ViewExtensions.CreateIconLabel( Color.White, IconLabel.Icons, null, "MenuHeaderModel.WeatherIcon", null, 20 );
       iconLabel.VerticalOptions = LayoutOptions.End;
       iconLabel.VerticalTextAlignment = TextAlignment.End;
       var tempLabel = ViewExtensions.CreateLabel( null, "MenuHeaderModel.Temperature", "MenuTitleStyle" );
@@ -116,18 +116,18 @@ namespace Core.Views {
 
       // The overlay is only tinted on Android. It covers row 0, the status bar row, and sits above
       // the background because it is added after it.
-      var markerImage = new BoxView {
+      var statusBarOverlay = new BoxView {
         VerticalOptions = LayoutOptions.FillAndExpand,
         HorizontalOptions = LayoutOptions.FillAndExpand,
         Opacity = 0.5,
         BackgroundColor = Device.OnPlatform(Color.Transparent, Color.Black, Color.Transparent)
       };
 
-      header.AddView( markerImage, row: 0, col: 0, colspan: 2 );
+      header.AddView( statusBarOverlay, row: 0, col: 0, colspan: 2 );
       // This is checked once, at construction. The bar is never added if explore mode starts
       // later, and AllowAreaSelecting only toggles its visibility.
       if( IdentityContext.Current.IsExplore ) {
-        var switchIconLabel = ViewExtensions.CreateIconLabel( Color.White, "FontAwesome", FontAwesome.Retweet, size: 16 );
+        var switchIconLabel = ViewExtensions.CreateIconLabel( Color.White, IconLabel.FontAwesome, FontAwesome.Retweet, size: 16 );
         switchIconLabel.WidthRequest = 24;
         switchIconLabel.VerticalOptions = LayoutOptions.CenterAndExpand;
         switchIconLabel.VerticalTextAlignment = TextAlignment.Center;
@@ -136,17 +136,17 @@ namespace Core.Views {
         titleLabel.VerticalOptions = LayoutOptions.CenterAndExpand;
         titleLabel.VerticalTextAlignment = TextAlignment.Center;
 
-        var mestStack = new StackLayout {
+        var switchAreaStack = new StackLayout {
           Padding = 10,
           BackgroundColor = Color.Black,
           Orientation = StackOrientation.Horizontal,
           VerticalOptions = LayoutOptions.End,
         };
-        mestStack.Children.Add( switchIconLabel );
-        mestStack.Children.Add( titleLabel );
-        mestStack.SetBinding( IsVisibleProperty, new Binding( "MenuHeaderModel.AllowAreaSelecting" ) );
-        wStack.Children.Add( mestStack );
-        mestStack.SetTapCommand( "SwitchAreaCommand" );
+        switchAreaStack.Children.Add( switchIconLabel );
+        switchAreaStack.Children.Add( titleLabel );
+        switchAreaStack.SetBinding( IsVisibleProperty, new Binding( "MenuHeaderModel.AllowAreaSelecting" ) );
+        wStack.Children.Add( switchAreaStack );
+        switchAreaStack.SetTapCommand( "SwitchAreaCommand" );
       }
       Content = wStack;
     }

@@ -78,8 +78,8 @@ namespace Core.Views
 						unsel.AppendFormat ("{0} ", FontAwesome.Star);
 					}
 
-					var selected = ViewExtensions.CreateIconLabel(Theme.Current.StarSelectedColor, "FontAwesome", sb.ToString (), size: FontSize);
-					var unselected = ViewExtensions.CreateIconLabel(Theme.Current.StarUnselectedColor, "FontAwesome", unsel.ToString (), size: FontSize);
+					var selected = ViewExtensions.CreateIconLabel(Theme.Current.StarSelectedColor, IconLabel.FontAwesome, sb.ToString (), size: FontSize);
+					var unselected = ViewExtensions.CreateIconLabel(Theme.Current.StarUnselectedColor, IconLabel.FontAwesome, unsel.ToString (), size: FontSize);
 
 					// Both labels share one grid cell. The selected stars are added last, so they
 					// draw over the first of the five unselected stars.
